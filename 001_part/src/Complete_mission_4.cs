@@ -1,0 +1,47 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Mission 4 goal tracker. Other scripts read the static flags, so they reset in Awake and last for
+/// the whole scene.
+/// </summary>
+[Serializable]
+public class Complete_mission_4 : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool complete;
+    [NonSerialized]
+    public static bool splneno;
+    
+    public virtual void Awake()
+    {
+        Destruction_uaz_3.getHit = false;
+        Destruction_uaz_2.getHit = false;
+        Destruction_terrorist_1.getHit = false;
+        Destruction_terrorist_2.getHit = false;
+        complete = false;
+        splneno = false;
+    }
+
+    public virtual void Update()
+    {
+        bool @bool = true;
+        // All five targets must be down. Destruction_US_truck_2 is checked here but not reset in
+        // Awake, so a true value left from an earlier scene still counts.
+        if (Destruction_US_truck_2.getHit == @bool && Destruction_uaz_3.getHit == @bool && Destruction_uaz_2.getHit == @bool && Destruction_terrorist_1.getHit == @bool && Destruction_terrorist_2.getHit == @bool)
+        {
+            splneno = true;
+            // complete is latched: once set, leaving the refuel zone does not clear it.
+            if (Refuel_Script.inRefuelCollider == @bool)
+                complete = true;
+        }
+        else
+        {
+            splneno = false;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

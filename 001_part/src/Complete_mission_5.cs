@@ -1,0 +1,57 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Mission 5 goal tracker. All four terrorists must die while no civilian is hit.
+/// </summary>
+[Serializable]
+public class Complete_mission_5 : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool complete;
+    [NonSerialized]
+    public static bool splneno;
+    [NonSerialized]
+    public static bool terrorists_dead;
+    
+    public virtual void Awake()
+    {
+        // Only the listed flags are reset. Terrorists 3 and 4 and civilians 2 and 3 keep whatever
+        // value they had before this scene.
+        Destruction_civil_1.getHit = false;
+        Destruction_terrorist_1.getHit = false;
+        Destruction_terrorist_2.getHit = false;
+        complete = false;
+        splneno = false;
+        terrorists_dead = false;
+    }
+
+    public virtual void Update()
+    {
+        bool @bool = true;
+        if (Destruction_terrorist_1.getHit == @bool && Destruction_terrorist_2.getHit == @bool && Destruction_terrorist_3.getHit == @bool && Destruction_terrorist_4.getHit == @bool)
+        {
+            terrorists_dead = true;
+            // Hitting any civilian after the terrorists are dead clears splneno, but a complete
+            // flag already latched stays true.
+            if (!Destruction_civil_1.getHit && !Destruction_civil_2.getHit && !Destruction_civil_3.getHit)
+            {
+                splneno = true;
+                if (Refuel_Script.inRefuelCollider == @bool)
+                    complete = true;
+            }
+            else
+            {
+                splneno = false;
+            }
+        }
+        else
+        {
+            terrorists_dead = false;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

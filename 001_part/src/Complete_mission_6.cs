@@ -1,0 +1,51 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Mission 6 goal tracker. It is done when three tanks and one other target are destroyed.
+/// </summary>
+[Serializable]
+public class Complete_mission_6 : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool complete;
+    [NonSerialized]
+    public static bool splneno;
+    [NonSerialized]
+    public static bool terrorists_dead;
+    
+    public virtual void Awake()
+    {
+        Destruction_abramsM1_1.getHit = false;
+        Destruction_abramsM1_2.getHit = false;
+        Destruction_abramsM1_3.getHit = false;
+        // Destruction_toyota is reset here, but Update tests Destruction_toyota_2, which this
+        // Awake does not reset.
+        Destruction_toyota.getHit = false;
+        complete = false;
+        splneno = false;
+        terrorists_dead = false;
+    }
+
+    public virtual void Update()
+    {
+        bool @bool = true;
+        if (Destruction_abramsM1_1.getHit == @bool && Destruction_abramsM1_2.getHit == @bool && Destruction_abramsM1_3.getHit == @bool && Destruction_toyota_2.getHit == @bool)
+        {
+            terrorists_dead = true;
+            splneno = true;
+            // complete latches true and is never cleared in Update.
+            if (Refuel_Script.inRefuelCollider == @bool)
+                complete = true;
+        }
+        else
+        {
+            splneno = false;
+            terrorists_dead = false;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// When its static getHit flag is set, the tent clears the hellfire lock, spawns an explosion and a
+/// wreck, and destroys itself.
+/// </summary>
+[Serializable]
+public class Destruction_BigTent_4 : MonoBehaviour
+{
+    public GameObject explosion_Prefab;
+    [NonSerialized]
+    public static bool getHit;
+    [NonSerialized]
+    public static int missileHits;
+    [NonSerialized]
+    public static int gunHits;
+    public GameObject nakladak_vrak_Prefab;
+    
+    public virtual void Awake()
+    {
+        gunHits = 0;
+        missileHits = 0;
+        getHit = false;
+    }
+
+    public virtual void Update()
+    {
+        bool @bool = true;
+        if (gameObject != null && getHit == @bool)
+        {
+            // Lock release comes before destruction, so the button resets in the same frame.
+            target_helfires.locked = false;
+            UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+            UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, transform.position, transform.rotation);
+            UnityEngine.Object.Destroy(gameObject);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

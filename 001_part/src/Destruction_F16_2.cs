@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// When the static getHit flag goes true, this spawns an explosion and a wreck at its own spot,
+/// then destroys its own object.
+/// </summary>
+[Serializable]
+public class Destruction_F16_2 : MonoBehaviour
+{
+	public GameObject explosion_Prefab;
+
+	[NonSerialized]
+	public static bool getHit;
+
+	[NonSerialized]
+	public static int missileHits;
+
+	[NonSerialized]
+	public static int gunHits;
+
+	public GameObject nakladak_vrak_Prefab;
+
+	/// <summary>
+	/// The statics are shared by every instance, so each Awake clears them for the whole class.
+	/// </summary>
+	public virtual void Awake()
+	{
+		gunHits = 0;
+		missileHits = 0;
+		getHit = false;
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (getHit == flag)
+		{
+			UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Destroy(base.gameObject);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,73 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Soldier target: in missions 11 and 12 the body spawns in place; in all other missions it spawns
+/// at a fixed point.
+/// </summary>
+[Serializable]
+public class Destruction_Sarge_4 : MonoBehaviour
+{
+	public GameObject explosion_Prefab;
+
+	[NonSerialized]
+	public static bool getHit;
+
+	[NonSerialized]
+	public static int missileHits;
+
+	[NonSerialized]
+	public static int gunHits;
+
+	public GameObject Sarge_dead_Prefab;
+
+	public Destruction_Sarge_4()
+	{
+	}
+
+	/// <summary>
+	/// Resets shared static hit state when an instance wakes, so each scene starts unhit.
+	/// </summary>
+	public virtual void Awake()
+	{
+		Destruction_Sarge_4.gunHits = 0;
+		Destruction_Sarge_4.missileHits = 0;
+		Destruction_Sarge_4.getHit = false;
+	}
+
+	public virtual void Update()
+	{
+		bool hit = Destruction_Sarge_4.getHit;
+		// Missions 11 and 12 run identical branches; any change must go into both.
+		if (Level.in_missionNr == 11)
+		{
+			if (hit)
+			{
+				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Destroy(base.gameObject);
+			}
+		}
+		else if (Level.in_missionNr == 12)
+		{
+			if (hit)
+			{
+				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Destroy(base.gameObject);
+			}
+		}
+		else
+		{
+			// Same fixed point as Destruction_Sarge_5, so the two bodies can overlap outside
+			// missions 11 and 12.
+			Vector3 vector = new Vector3(5804.76f, -119.32f, 3755.494f);
+			if (hit)
+			{
+				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
+				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, vector, base.transform.rotation);
+				UnityEngine.Object.Destroy(base.gameObject);
+			}
+		}
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Tank target: on hit, leaves an explosion and a wreck at its own pose, then removes itself.
+/// </summary>
+[Serializable]
+public class Destruction_Tank_4 : MonoBehaviour
+{
+	public GameObject explosion_Prefab;
+
+	[NonSerialized]
+	public static bool getHit;
+
+	[NonSerialized]
+	public static int missileHits;
+
+	[NonSerialized]
+	public static int gunHits;
+
+	public GameObject tank_vrak_Prefab;
+
+	public Destruction_Tank_4()
+	{
+	}
+
+	/// <summary>
+	/// Resets shared static hit state on load, so each scene starts unhit.
+	/// </summary>
+	public virtual void Awake()
+	{
+		Destruction_Tank_4.gunHits = 0;
+		Destruction_Tank_4.missileHits = 0;
+		Destruction_Tank_4.getHit = false;
+	}
+
+	public virtual void Update()
+	{
+		bool getHit = Destruction_Tank_4.getHit;
+		if (getHit)
+		{
+			UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(this.tank_vrak_Prefab, base.transform.position, base.transform.rotation);
+			// Sets the missile lock flag as this target is removed.
+			target_helfires.tempLocked = true;
+			UnityEngine.Object.Destroy(base.gameObject);
+		}
+	}
+}

@@ -1,0 +1,62 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// Destroys this target, leaving an explosion and wreckage, once the shared static getHit flag is
+/// set. The flag covers every instance of the class.
+/// </summary>
+[Serializable]
+public class Destruction_baracks_3 : MonoBehaviour
+{
+    public GameObject explosion_Prefab;
+
+    [NonSerializedAttribute]
+    public static bool getHit;
+
+    [NonSerializedAttribute]
+    public static int missileHits;
+
+    [NonSerializedAttribute]
+    public static int gunHits;
+
+    [NonSerializedAttribute]
+    public static bool helfireHit;
+
+    public GameObject auto_sedan_vrak_Prefab;
+
+    public virtual void Awake()
+    {
+        Destruction_baracks_3.gunHits = 0;
+        Destruction_baracks_3.missileHits = 0;
+        Destruction_baracks_3.getHit = false;
+        Destruction_baracks_3.helfireHit = false;
+    }
+
+    /// <summary>
+    /// Only a collider whose object is named exactly "missile" counts as a hit; any other collision
+    /// is ignored.
+    /// </summary>
+    public virtual void OnCollisionEnter(Collision collision)
+    {
+        if (collision.gameObject.name == "missile")
+            Destruction_baracks_3.getHit = true;
+    }
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        if (this.gameObject != null && Destruction_baracks_3.getHit == flag) {
+            // Releases the weapon lock before the target is removed, so the lock does not keep
+            // pointing at a destroyed object.
+            target_helfires.locked = false;
+            UnityEngine.Object.Instantiate(this.explosion_Prefab, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Instantiate(this.auto_sedan_vrak_Prefab, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// A civilian that is replaced by a dead body prefab once killed; no explosion is spawned.
+/// </summary>
+[Serializable]
+public class Destruction_civil_1 : MonoBehaviour
+{
+    public GameObject explosion_Prefab;
+
+    [NonSerializedAttribute]
+    public static bool getHit;
+
+    [NonSerializedAttribute]
+    public static int missileHits;
+
+    [NonSerializedAttribute]
+    public static int gunHits;
+
+    public GameObject Sarge_dead_Prefab;
+
+    public Vector3 position;
+
+    public virtual void Awake()
+    {
+        Destruction_civil_1.gunHits = 0;
+        Destruction_civil_1.missileHits = 0;
+        Destruction_civil_1.getHit = false;
+    }
+
+    /// <summary>
+    /// Any impact faster than 3 units per second kills the civilian, whatever the other object is.
+    /// </summary>
+    public virtual void OnCollisionEnter(Collision collision)
+    {
+        if (collision.relativeVelocity.magnitude > 3f)
+            Destruction_civil_1.getHit = true;
+    }
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        // In mission 12, destroying the building also kills this civilian.
+        if (Level.in_missionNr == 12 && Destruction_ar_house.getHit == flag)
+            Destruction_civil_1.getHit = true;
+        if (Destruction_civil_1.getHit == flag) {
+            // The static flag stays set, so every instance of this class is replaced at once.
+            UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Any collider named exactly "missile" raises the static getHit; only the explosion is spawned,
+/// with no wreck.
+/// </summary>
+[Serializable]
+public class Destruction_rpg : MonoBehaviour
+{
+	public GameObject explosion_Prefab;
+
+	[NonSerialized]
+	public static bool getHit;
+
+	[NonSerialized]
+	public static int missileHits;
+
+	[NonSerialized]
+	public static int gunHits;
+
+	[NonSerialized]
+	public static bool helfireHit;
+
+	public GameObject auto_sedan_vrak_Prefab;
+
+	/// <summary>
+	/// Clears the statics shared by all instances of this class.
+	/// </summary>
+	public virtual void Awake()
+	{
+		gunHits = 0;
+		missileHits = 0;
+		getHit = false;
+		helfireHit = false;
+	}
+
+	public virtual void OnCollisionEnter(Collision collision)
+	{
+		// The name must match "missile" exactly; other projectiles are ignored.
+		if (collision.gameObject.name == "missile")
+		{
+			getHit = true;
+		}
+	}
+
+	public virtual void Update()
+	{
+		bool infinityLag = true;
+		if (gameObject != null && getHit == infinityLag)
+		{
+			// The lock is released before this object is destroyed.
+			target_helfires.locked = false;
+			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Any collider named exactly "missile" raises the static getHit; the target leaves an explosion
+/// and a wreck.
+/// </summary>
+[Serializable]
+public class Destruction_sail_2 : MonoBehaviour
+{
+	public GameObject explosion_Prefab;
+
+	[NonSerialized]
+	public static bool getHit;
+
+	[NonSerialized]
+	public static int missileHits;
+
+	[NonSerialized]
+	public static int gunHits;
+
+	[NonSerialized]
+	public static bool helfireHit;
+
+	public GameObject auto_sedan_vrak_Prefab;
+
+	/// <summary>
+	/// Clears the statics shared by all instances, re-arming every one of them.
+	/// </summary>
+	public virtual void Awake()
+	{
+		gunHits = 0;
+		missileHits = 0;
+		getHit = false;
+		helfireHit = false;
+	}
+
+	public virtual void OnCollisionEnter(Collision collision)
+	{
+		// The name must match exactly; "missile(Clone)" would not trigger destruction.
+		if (collision.gameObject.name == "missile")
+		{
+			getHit = true;
+		}
+	}
+
+	public virtual void Update()
+	{
+		bool infinityLag = true;
+		if (gameObject != null && getHit == infinityLag)
+		{
+			// The lock is released, and getHit stays set, so all instances of this class wreck
+			// together.
+			target_helfires.locked = false;
+			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(auto_sedan_vrak_Prefab, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Wrecks when an external script raises the static getHit; there is no collision handler here.
+/// </summary>
+[Serializable]
+public class Destruction_t80_4 : MonoBehaviour
+{
+	public GameObject explosion_Prefab;
+
+	[NonSerialized]
+	public static bool getHit;
+
+	[NonSerialized]
+	public static int missileHits;
+
+	[NonSerialized]
+	public static int gunHits;
+
+	public GameObject tank_vrak_Prefab;
+
+	/// <summary>
+	/// The statics are shared, so spawning another instance re-arms all of them.
+	/// </summary>
+	public virtual void Awake()
+	{
+		gunHits = 0;
+		missileHits = 0;
+		getHit = false;
+	}
+
+	public virtual void Update()
+	{
+		bool infinityLag = true;
+		// getHit is never cleared, so every instance of this class is destroyed once it is set.
+		if (gameObject != null && getHit == infinityLag)
+		{
+			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(tank_vrak_Prefab, transform.position, transform.rotation);
+			target_helfires.tempLocked = true;
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+}

@@ -1,0 +1,68 @@
+using UnityEngine;
+using System.Collections;
+
+public class GUI_pause_note : MonoBehaviour {
+
+	public Texture2D guiPauseNote;
+	
+	/// <summary>
+	/// Static. GUI_calibrate_note reads it to hold back the calibration note while this is up.
+	/// </summary>
+	public static bool guiPauseNotePaused;
+	
+	void Awake () {
+		
+		useGUILayout = false;
+		
+		// Only the four Nevada1 scenes show this note and freeze time for it.
+		if (Application.loadedLevelName == "Nevada1" || Application.loadedLevelName == "Nevada1_arcade" 
+			|| Application.loadedLevelName == "LO_Nevada1" || Application.loadedLevelName == "LO_Nevada1_arcade") {
+			
+		
+			guiPauseNotePaused = true;
+			guiTexture.enabled = true;
+			
+			guiTexture.texture = guiPauseNote;
+			
+			Time.timeScale = 0;
+			
+			StartCoroutine(Delay());
+		}
+		else {
+			guiPauseNotePaused = false;
+		}
+	}
+	
+	void Update () {
+	
+		bool _clicked = true;
+	
+		if (Tutorial.tutorialOn == _clicked){
+			if (guiPauseNotePaused == _clicked && Input.GetMouseButtonDown(0)){
+				// A tap restores normal time and clears the flag, which lets the calibration note
+				// appear.
+				Time.timeScale = 1;
+				
+				guiTexture.enabled = false;
+				
+				guiPauseNotePaused = false;
+			}
+		}else {
+			guiTexture.enabled = false;
+		}
+	}
+	
+	IEnumerator Delay () {
+		
+		yield return new WaitForSeconds(5);
+		
+		Time.timeScale = 1;
+		
+		guiTexture.enabled = false;
+		
+		guiPauseNotePaused = false;	
+		
+		yield return null;
+	
+	}
+}

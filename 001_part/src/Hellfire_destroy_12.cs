@@ -1,0 +1,38 @@
+/// <summary>
+/// Rack slot hidden when the count falls to 3 after a launch. It also re-shows on refuel at 16 and
+/// hides at 0.
+/// </summary>
+[System.Serializable]
+public class Hellfire_destroy_12 : UnityEngine.MonoBehaviour
+{
+    public Hellfire_destroy_12()
+    {
+    }
+
+    public virtual void Update()
+    {
+        if (Fuel.refuel == true && Create_missile.helfire_number == 16)
+        {
+            this.renderer.enabled = true;
+            Hellfire_destroy.all_hellfires_refill = true;
+        }
+
+        // The number 3 makes this the thirteenth slot to disappear. Each slot script uses a
+        // different count from 15 down to 0.
+        if (Hellfire_destroy.all_hellfires_refill == true && Create_missile.justFired == true && Create_missile.helfire_number == 3)
+        {
+            this.renderer.enabled = false;
+        }
+
+        // Runs last so an empty rack hides this slot regardless of the earlier checks.
+        if (Create_missile.helfire_number == 0)
+        {
+            Hellfire_destroy.all_hellfires_refill = false;
+            this.renderer.enabled = false;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Letiste_move : MonoBehaviour {
+ 	
+	public Transform defaultPositionY;
+    
+	public virtual void Start (){
+	// Copies this object's height onto the default-position transform once, keeping its x and z.
+	float value = transform.position.y;
+Vector3 temp = defaultPositionY.position;
+temp.y = value;
+defaultPositionY.position = temp;
+	}
+	
+	
+	
+	public virtual void Update (){
+	// Sets this object's height in three ground-distance bands: above 200 it is 10, below 5 it is
+	// 0.1, otherwise 5.
+	if(Dashboard_Gauges_Script.groundHit.distance > 200){	  
+	//Run on 200m distance
+		{
+	float value = 10;
+Vector3 temp = transform.position;
+temp.y = value;
+transform.position = temp;
+	}
+	} else {
+		if(Dashboard_Gauges_Script.groundHit.distance < 5){
+		//Run on 5m distance
+		{
+	float value = 0.1f;
+Vector3 temp = transform.position;
+temp.y = value;
+transform.position = temp;
+	}
+		} else {
+		//Run on 5m ~ 200m distance
+		{
+	float value = 5;
+Vector3 temp = transform.position;
+temp.y = value;
+transform.position = temp;
+	}
+		}
+	}
+	}
+	public virtual void Main (){}
+}

@@ -1,0 +1,103 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class NOTE_control : MonoBehaviour 
+{
+
+	public Texture2D tex;	
+	
+	public static bool showControlNote;
+
+	void Start () 
+	{
+		int ight = 512;
+		int zero = 256;
+		int yze = -256;
+		int one = 1024;
+		int roz = 2000;
+
+		Rect inset = guiTexture.pixelInset;
+
+		if(Screen.width > roz || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen )
+		{			
+			int deVa = -512;
+			inset.x = deVa;
+			
+			int Divided = -460;
+			inset.y = Divided;
+
+			inset.width=one; inset.height=ight;
+		}
+		
+		
+		else if(iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen )
+		{
+			inset.x = yze;
+			
+			int s = -230;
+			inset.y = s;
+
+			inset.width=ight; inset.height=zero;
+		}
+		
+		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone5 )
+		{
+			inset.x = yze;
+			
+			int s= -230;
+			inset.y = s;
+
+			inset.width=ight;  inset.height=zero;
+		}
+		
+		
+		else if( iPhoneSettings.generation==iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen )
+		{
+			inset.x = yze;
+			
+			int s = -230;
+			inset.y = s;
+
+			inset.width=ight; inset.height=zero;
+		}
+		
+		guiTexture.pixelInset = inset;
+		
+		// Statics outlive scene loads, so clearing the flag here keeps a value left from an
+		// earlier run from showing the hint.
+		showControlNote = false;
+	
+		guiTexture.texture = tex;
+		guiTexture.enabled=false;
+	}
+	
+	
+	void Update () 
+	{
+		bool show = true;
+		// Shows only in mission 1 with tutorials on, outside FLIR, more than 10 units above
+		// ground, and once showControlNote is set.
+		if(NOTE_engOn.showTutorial==show && Level.in_missionNr == 1 && !Flir_script.inFlir && !(Dashboard_Gauges_Script.groundHit.distance<=10	) && showControlNote == show )
+		{
+			// Started every frame the condition holds. The hint appears 2 s after the first such
+			// frame and goes 5 s later, when the first run destroys the object and stops the rest.
+			StartCoroutine(Delay());
+		}
+		
+	}
+		
+    IEnumerator Delay()
+    {
+        yield return new WaitForSeconds(2);
+
+        guiTexture.enabled = true;       
+        yield return new WaitForSeconds(5);
+        // Set before Destroy so the next tutorial hint is released as this one goes.
+        NOTE_tutorial1_complete.showTutorialNote = true;
+        
+        guiTexture.enabled = false;
+
+        Destroy(gameObject);
+    }	
+}

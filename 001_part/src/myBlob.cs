@@ -1,0 +1,231 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class myBlob : MonoBehaviour
+{
+	public GameObject tj;
+	
+	private Transform myT;
+	private Transform blobT;
+	private Color myColor;
+	
+	public bool inFreeFlight;
+
+    public virtual void Awake()
+    {
+		// tj must be assigned in the inspector; Awake throws if it is null.
+		tj.active=true;
+       blobT= tj.transform;
+       myT= transform;
+	   
+	   // Only free-flight scenes hide the shadow on game over or when the ground is more than 5
+	   // units below.
+	   if (Application.loadedLevelName == "FreeFlight" || Application.loadedLevelName == "LO_FreeFlight")	inFreeFlight=true;	
+	   else	inFreeFlight=false;
+    }
+	
+	public virtual void Update()
+    {
+		bool t=true;
+		if (inFreeFlight==t)	{
+			if (GUI_GameOver.gameOver==t || Dashboard_Gauges_Script.groundHit.distance > 5)	tj.active=false;
+			else	tj.active=true;
+		}
+		//Set the position of the blob
+		blobT.position = myT.position;
+		
+		// Each branch pins y to a hand-measured ground height; unlisted missions fall back to
+		// -27.73, the same as missions 1 to 3.
+		if (Level.in_missionNr==100)	{
+			float x; 
+			x= -141.9f;
+			Vector3 tmpos = blobT.position;
+			tmpos.y=x;
+			blobT.position = tmpos;			
+		}		
+		else if (Level.in_missionNr==24)	{
+			Vector3 tmpos = blobT.position;
+			float x;
+			// Mission 24 also shifts the shadow 1.11 units back along z, for example z 10 becomes
+			// 8.89.
+			x=blobT.position.z-1.11f;
+			tmpos.z= x;
+			blobT.position = tmpos;
+			
+			float z;
+			z=-142.44f;
+			Vector3 tmpos2 = blobT.position;
+			tmpos2.y=z;
+			blobT.position = tmpos2;	
+		}
+		else if (Level.in_missionNr==23)	{
+			float y;
+			y=-157.5f;
+			Vector3 tmpos = blobT.position;
+			tmpos.y= y;
+			blobT.position = tmpos;			
+		}
+		else if (Level.in_missionNr==25)	{
+			float x;
+			x=-142.5f;
+			Vector3 tmpos = blobT.position;
+			tmpos.y= x;
+			blobT.position = tmpos;			
+		}
+		else if (Level.in_missionNr==1 || Level.in_missionNr==2 || Level.in_missionNr==3) {
+			float x;
+			x=-27.73f;
+			Vector3 tmpos = blobT.position;
+			tmpos.y= x;
+			blobT.position = tmpos;
+		}
+		else if (Level.in_missionNr==4) {
+			float x;
+			x=-141.15f;
+			Vector3 tmpos = blobT.position;
+			tmpos.y= x;
+			blobT.position = tmpos;
+		}		
+		else if (Level.in_missionNr==5 || Level.in_missionNr==6) {
+			float x;
+			x=-141.98f;
+			Vector3 tmpos = blobT.position;
+			tmpos.y= x;
+			blobT.position = tmpos;
+		}		
+	 	else if (Level.in_missionNr==7 || Level.in_missionNr==8) {
+			float x;
+			x=-145.2f;
+			Vector3 tmpos = blobT.position;
+			tmpos.y= x;
+			blobT.position = tmpos;
+		}
+		else if (Level.in_missionNr==9) {
+			float x;
+			x=-52.1f;
+			Vector3 tmpos = blobT.position;
+			tmpos.y= x;
+			blobT.position = tmpos;
+			
+		}	
+		else if (Level.in_missionNr==10) {
+			float x;
+			x=-142.45f;
+			Vector3 tmpos = blobT.position;
+			tmpos.y= x;
+			blobT.position = tmpos;
+			
+		}		
+		else {
+			float x;
+			x=-27.73f;
+			Vector3 tmpos = blobT.position;
+			tmpos.y= x;
+			blobT.position = tmpos;
+		}
+
+
+		//Modify blob scale and alpha
+		if (myT.position.y > 0.01f)	{	
+			float v= 1f + myT.position.y/2f;
+			Vector3 localScale = blobT.localScale;
+			localScale.z=v;
+			blobT.localScale = localScale;
+			var tmp=v;	
+			Vector3 localScale1 = blobT.localScale;
+			localScale1.x=tmp;
+			blobT.localScale = localScale1;
+			// myColor is never applied to a material here, so this alpha has no visible effect.
+			myColor.a = Mathf.Clamp((5f-myT.position.y)/5f, 0.2f, 1);		
+		}
+		
+		// These bands overwrite the x and z scale set above every frame, so the height-based scale
+		// never survives.
+		if (Dashboard_Gauges_Script.groundHit.distance > 5 && Dashboard_Gauges_Script.groundHit.distance < 7)	{
+			float x;
+			x= 0.99f;
+			Vector3 tmpos = blobT.localScale;
+			tmpos.x= x;
+			blobT.localScale = tmpos;
+			float z;
+			z= 0.99f;
+			Vector3 tmpos2 = blobT.localScale;
+			tmpos2.z= z;
+			blobT.localScale = tmpos2;
+		}		
+		else if (Dashboard_Gauges_Script.groundHit.distance > 7 && Dashboard_Gauges_Script.groundHit.distance < 8)	{
+			float x;
+			x= 0.98f;
+			Vector3 tmpos = blobT.localScale;
+			tmpos.x= x;
+			blobT.localScale = tmpos;
+			float z;
+			z= 0.98f;
+			Vector3 tmpos2 = blobT.localScale;
+			tmpos2.z= z;
+			blobT.localScale = tmpos2;
+		}		
+		else if (Dashboard_Gauges_Script.groundHit.distance > 8 && Dashboard_Gauges_Script.groundHit.distance < 9)	{
+			float x;
+			x= 0.96f;
+			Vector3 tmpos = blobT.localScale;
+			tmpos.x= x;
+			blobT.localScale = tmpos;
+			float z;
+			z= 0.96f;
+			Vector3 tmpos2 = blobT.localScale;
+			tmpos2.z= z;
+			blobT.localScale = tmpos2;
+		}		
+		else if (Dashboard_Gauges_Script.groundHit.distance > 9 && Dashboard_Gauges_Script.groundHit.distance < 10)	{
+			float x;
+			x= 0.94f;
+			Vector3 tmpos = blobT.localScale;
+			tmpos.x= x;
+			blobT.localScale = tmpos;
+			float z;
+			z= 0.94f;
+			Vector3 tmpos2 = blobT.localScale;
+			tmpos2.z= z;
+			blobT.localScale = tmpos2;
+		}
+		else if (Dashboard_Gauges_Script.groundHit.distance > 10 && Dashboard_Gauges_Script.groundHit.distance < 11)	{
+			float x;
+			x= 0.92f;
+			Vector3 tmpos = blobT.localScale;
+			tmpos.x= x;
+			blobT.localScale = tmpos;
+			float z;
+			z= 0.92f;
+			Vector3 tmpos2 = blobT.localScale;
+			tmpos2.z= z;
+			blobT.localScale = tmpos2;
+		}
+		else if (Dashboard_Gauges_Script.groundHit.distance > 11)	{
+			float x;
+			x= 0.9f;
+			Vector3 tmpos = blobT.localScale;
+			tmpos.x= x;
+			blobT.localScale = tmpos;
+			float z;
+			z= 0.9f;
+			Vector3 tmpos2 = blobT.localScale;
+			tmpos2.z= z;
+			blobT.localScale = tmpos2;
+		}
+		else {
+			float x;
+			x= 1;
+			Vector3 tmpos = blobT.localScale;
+			tmpos.x= x;
+			blobT.localScale = tmpos;
+			float z;
+			z= 1;
+			Vector3 tmpos2 = blobT.localScale;
+			tmpos2.z= z;
+			blobT.localScale = tmpos2;
+		}
+		
+	}
+}
