@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Third UAZ jeep target: on hit, leaves an explosion and a wreck at its own pose, then
+/// removes itself.
+/// </summary>
+[Serializable]
+public class Destruction_uaz_3 : MonoBehaviour
+{
+	public GameObject explosion_Prefab;
+
+	[NonSerialized]
+	public static bool getHit;
+
+	[NonSerialized]
+	public static int missileHits;
+
+	[NonSerialized]
+	public static int gunHits;
+
+	public GameObject tank_vrak_Prefab;
+
+	public Destruction_uaz_3()
+	{
+	}
+
+	/// <summary>
+	/// Resets shared static hit state on load, so each scene starts unhit.
+	/// </summary>
+	public virtual void Awake()
+	{
+		Destruction_uaz_3.gunHits = 0;
+		Destruction_uaz_3.missileHits = 0;
+		Destruction_uaz_3.getHit = false;
+	}
+
+	public virtual void Update()
+	{
+		bool getHit = Destruction_uaz_3.getHit;
+		if (base.gameObject != null && getHit)
+		{
+			UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
+			UnityEngine.Object.Instantiate(this.tank_vrak_Prefab, base.transform.position, base.transform.rotation);
+			// Asks target_helfires to lock the next target as this one is removed.
+			target_helfires.tempLocked = true;
+			UnityEngine.Object.Destroy(base.gameObject);
+		}
+	}
+}
