@@ -2084,7 +2084,18 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 					}
 				}
 			}
-			// In level 5, this collider feeds Destruction_Sarge_4.
+			// In level 5, the klecici colliders feed Destruction_Sarge_3 and Destruction_Sarge_4.
+			if (Helicopter_Missile_Script.hit.collider.name == "Sarge_klecici_1")
+			{
+				if (Mission_complete.levelNumber == 5)
+				{
+					Destruction_Sarge_3.missileHits++;
+					if (Destruction_Sarge_3.missileHits == 1)
+					{
+						Destruction_Sarge_3.getHit = true;
+					}
+				}
+			}
 			if (Helicopter_Missile_Script.hit.collider.name == "Sarge_klecici_2")
 			{
 				if (Mission_complete.levelNumber == 5)

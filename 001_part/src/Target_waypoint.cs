@@ -188,8 +188,6 @@ waypoint_nr=3;
 }
 }
 
-// This if is separate from the chain below. A later branch in the same frame can overwrite
-// screenPos, and the cockpit fallback does so whenever the camera is in cockpit.
 if(waypoint_nr==3){
 if(Flir_script.inThird == set_true){
 screenPos=Camera.main.WorldToScreenPoint(target3.position);
@@ -200,7 +198,7 @@ screenPos=CockpitCamera.WorldToScreenPoint(target3.position);
 
 }
 
-if(waypoint1_reached==set_true &&  waypoint_nr==2){
+else if(waypoint1_reached==set_true &&  waypoint_nr==2){
 if(Flir_script.inThird == set_true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
