@@ -14,14 +14,11 @@ public class layerCullDistances : MonoBehaviour {
 		float[] distances31 = new float[32];
 	
 		distances[24] = 500;
-		distances29[29] = 500; //terrain layer
-		distances30[30] = 500; //water layer
-		distances31[31] = 500;//decal layer
+		distances[29] = 500; //terrain layer
+		distances[30] = 500; //water layer
+		distances[31] = 500;//decal layer
 		
 		camera.layerCullDistances = distances;
-		camera.layerCullDistances = distances29;
-		camera.layerCullDistances = distances30;
-		camera.layerCullDistances = distances31;
 
 	}	
 }
