@@ -54,7 +54,8 @@ public class GUI_pause_note : MonoBehaviour {
 	
 	IEnumerator Delay () {
 		
-		yield return new WaitForSeconds(5);
+		float end = Time.realtimeSinceStartup + 5;
+		while (Time.realtimeSinceStartup < end) yield return null;
 		
 		Time.timeScale = 1;
 		

@@ -17,6 +17,7 @@ using UnityEngine;
  		show = false;
  		
  		shown = false;
+ 		StartCoroutine(Delay());
  											
  	}
  	

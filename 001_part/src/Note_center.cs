@@ -59,7 +59,7 @@ public class NOTE_center : MonoBehaviour
 		if(NOTE_variables.stav ==2 && Flir_script.inFlir==a)
 		{
 			// A new coroutine starts every frame the condition holds. The first one to finish
-			// destroys the object about 5 s later, which ends the rest.
+			// moves the stage on to 3 and destroys the object about 5 s later, which ends the rest.
 			StartCoroutine (ShowNote());
 			
 			if(!Flir_script.inFlir)
@@ -76,6 +76,7 @@ public class NOTE_center : MonoBehaviour
 		yield return new WaitForSeconds(1);
 		guiTexture.enabled=true;
 		yield return new WaitForSeconds(4);
+		NOTE_variables.stav = 3;
 		Destroy(gameObject);
 	}
 }
