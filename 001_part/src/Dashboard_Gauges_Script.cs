@@ -143,7 +143,7 @@ public class Dashboard_Gauges_Script : MonoBehaviour
         {
             // Readouts hide on crash, pause, game over or FLIR view. The altitude and fuel labels
             // also need third-person view.
-            if (!helicopter_script.crashedHelicopter && !Pause_script.pauseValue && !helicopter_script.crashedHelicopter && !GUI_GameOver.gameOver && !Flir_script.inFlir)
+            if (!helicopter_script.crashedHelicopter && !Pause_script.pauseValue && !arcade_helicopter_script.crashedHelicopter && !GUI_GameOver.gameOver && !Flir_script.inFlir)
             {
                 int num = 0 + Screen.width / 50;
                 GUI.skin = myGUIskin;

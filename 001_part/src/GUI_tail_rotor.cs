@@ -47,6 +47,7 @@ public class GUI_tail_rotor : MonoBehaviour {
                         if(touch.phase == TouchPhase.Stationary && guiTexture.HitTest(touch.position)) {
                             helicopter_script.tailRotorDirection = 1;
                             GUI_tail_rotor.touched = true;
+                            NOTE_pedals.tappedPedal_Right = true;
                         }
                         touchIndex++;
                     }

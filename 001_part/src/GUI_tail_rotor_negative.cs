@@ -46,6 +46,7 @@ public class GUI_tail_rotor_negative : MonoBehaviour {
                         if(touch.phase == TouchPhase.Stationary && guiTexture.HitTest(touch.position)) {
                             helicopter_script.tailRotorDirection = 2;
                             GUI_tail_rotor_negative.touched = true;
+                            NOTE_pedals.tappedPedal_Left = true;
                         }
                         touchIndex++;
                     }

@@ -47,8 +47,7 @@ public class Level : MonoBehaviour {
 			in_missionNr = 8;
 		}
 		
-		// The fourth name for mission 9 is "LO_Level9_IPOD", not an "_arcade" variant.
-		if (Application.loadedLevelName == "Level9" ||Application.loadedLevelName == "Level9_arcade" || Application.loadedLevelName == "LO_Level9" ||Application.loadedLevelName == "LO_Level9_IPOD") {
+		if (Application.loadedLevelName == "Level9" ||Application.loadedLevelName == "Level9_arcade" || Application.loadedLevelName == "LO_Level9" ||Application.loadedLevelName == "LO_Level9_arcade" ||Application.loadedLevelName == "LO_Level9_IPOD") {
 			in_missionNr = 9;
 		}
 		

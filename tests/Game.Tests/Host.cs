@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -7,7 +9,20 @@ using Xunit;
 /// <summary>Each test starts from an empty engine: the game is all statics.</summary>
 public abstract class GameTest : IDisposable
 {
-	protected GameTest() { Engine.Reset(); }
+	static readonly Dictionary<FieldInfo, object> launch = new Dictionary<FieldInfo, object>();
+
+	/// <summary>Every test starts as a fresh launch: the engine is reset and the game's statics
+	/// hold the values they had before the first test, as a scene of an earlier test would have
+	/// left them otherwise.</summary>
+	protected GameTest()
+	{
+		Engine.Reset();
+		if (launch.Count == 0)
+			foreach (Type t in typeof(Level).Assembly.GetTypes())
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+					if (!f.IsLiteral && !f.IsInitOnly) launch[f] = f.GetValue(null);
+		foreach (KeyValuePair<FieldInfo, object> field in launch) field.Key.SetValue(null, field.Value);
+	}
 
 	/// <summary>No script message may have thrown.</summary>
 	public void Dispose() { Assert.Empty(Engine.errors); }

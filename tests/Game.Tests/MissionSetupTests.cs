@@ -21,6 +21,8 @@ public class MissionSetupTests : GameTest
 	[InlineData("LO_Nevada2_arcade", 2, true, false, true)]
 	[InlineData("Airshow", 100, false, true, false)]
 	[InlineData("Unknown", 0, false, false, false)]
+	[InlineData("FreeFlight_arcade", 23, false, false, true)]
+	[InlineData("LO_Level9_arcade", 9, false, false, true)]
 	public void SceneNameSetsMissionWeaponsAndMode(string scene, int mission, bool noWeapons, bool sim, bool arcade)
 	{
 		NOTE_variables.stav = 5;
