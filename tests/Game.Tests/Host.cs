@@ -38,12 +38,25 @@ public abstract class GameTest : IDisposable
 		return go.AddComponent<T>();
 	}
 
-	/// <summary>A tap on the centre of a button, then one frame.</summary>
-	protected static void Tap(Component button)
+	static Vector2 Centre(Component button)
 	{
 		Rect inset = button.guiTexture.pixelInset;
 		Vector3 p = button.transform.position;
-		Input.Tap(new Vector2(p.x * Screen.width + inset.x + inset.width / 2, p.y * Screen.height + inset.y + inset.height / 2));
+		return new Vector2(p.x * Screen.width + inset.x + inset.width / 2, p.y * Screen.height + inset.y + inset.height / 2);
+	}
+
+	/// <summary>A tap on the centre of a button, then one frame.</summary>
+	protected static void Tap(Component button)
+	{
+		Input.Tap(Centre(button));
 		Engine.Step(0.02f);
+	}
+
+	/// <summary>A finger held still on the centre of a button for one frame, then lifted.</summary>
+	protected static void Hold(Component button)
+	{
+		Input.Hold(Centre(button));
+		Engine.Step(0.02f);
+		Input.ReleaseTouches();
 	}
 }

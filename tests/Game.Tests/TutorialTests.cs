@@ -93,15 +93,6 @@ public class TutorialTests : GameTest
 
 	void Fly() { heli.transform.position = new Vector3(0, 20, 0); Engine.Step(0.02f); }
 
-	static void Hold(Component button)
-	{
-		Rect r = button.guiTexture.pixelInset;
-		Vector3 p = button.transform.position;
-		Input.Hold(new Vector2(p.x * Screen.width + r.x + r.width / 2, p.y * Screen.height + r.y + r.height / 2));
-		Engine.Step(0.02f);
-		Input.ReleaseTouches();
-	}
-
 	static bool Shown(Component note) { return note && note.guiTexture.enabled; }
 
 	[Fact]
