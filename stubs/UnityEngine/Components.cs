@@ -15,7 +15,6 @@ namespace UnityEngine
 
 	public sealed class AudioSource : Behaviour
 	{
-		public AudioClip clip;
 		public float pitch = 1;
 		public bool isPlaying { get; private set; }
 		/// <summary>Host API: how many times Play was called.</summary>
@@ -52,9 +51,8 @@ namespace UnityEngine
 	{
 		public float fieldOfView = 60, orthographicSize = 100;
 		public float[] layerCullDistances = new float[32];
-		/// <summary>Host API: the replacement shader and tag last set, null after a reset.</summary>
+		/// <summary>Host API: the replacement shader last set, null after a reset.</summary>
 		public Shader replacementShader;
-		public string replacementTag;
 
 		public static Camera main
 		{
@@ -65,8 +63,8 @@ namespace UnityEngine
 				return null;
 			}
 		}
-		public void SetReplacementShader(Shader shader, string replacementTag) { replacementShader = shader; this.replacementTag = replacementTag; }
-		public void ResetReplacementShader() { replacementShader = null; replacementTag = null; }
+		public void SetReplacementShader(Shader shader, string replacementTag) { replacementShader = shader; }
+		public void ResetReplacementShader() { replacementShader = null; }
 
 		/// <summary>Perspective projection onto the screen in pixels, y up; z is the depth in front.</summary>
 		public Vector3 WorldToScreenPoint(Vector3 position)
@@ -101,11 +99,10 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Color color = Color.white;
-		public Texture mainTexture;
-		/// <summary>Host API: the offsets and scales set per texture property.</summary>
-		public readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>(), scales = new Dictionary<string, Vector2>();
+		/// <summary>Host API: the offsets set per texture property.</summary>
+		public readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
 		public void SetTextureOffset(string propertyName, Vector2 offset) { offsets[propertyName] = offset; }
-		public void SetTextureScale(string propertyName, Vector2 scale) { scales[propertyName] = scale; }
+		public void SetTextureScale(string propertyName, Vector2 scale) { }
 	}
 
 	public class Renderer : Component

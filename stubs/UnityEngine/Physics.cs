@@ -22,7 +22,8 @@ namespace UnityEngine
 	public sealed class Rigidbody : Component
 	{
 		public float mass = 1;
-		public Vector3 velocity, angularVelocity;
+		public Vector3 velocity;
+		Vector3 angularVelocity;
 		public bool useGravity = true, isKinematic, freezeRotation;
 		public RigidbodyConstraints constraints;
 		Vector3 force, torque;
