@@ -59,7 +59,7 @@ public class engine_button : MonoBehaviour
 		}
 		else if (rotationTurningOff)
 		{
-			helicopter_script.rotor_Velocity = SpoolDown(helicopter_script.rotor_Velocity, 0.1f * Time.deltaTime);
+			helicopter_script.rotor_Velocity -= 0.1f * Time.deltaTime;
 			if (helicopter_script.rotor_Velocity <= 0f)
 			{
 				helicopter_script.rotor_Velocity = 0f;
@@ -82,20 +82,5 @@ public class engine_button : MonoBehaviour
 		}
 		float next = velocity + step;
 		return next > mark ? mark : next;
-	}
-
-	/// <summary>
-	/// Subtracts step, stopping exactly on the next tenth below (0.9f … 0f) for a frame.
-	/// </summary>
-	private static float SpoolDown(float velocity, float step)
-	{
-		float tenths = (float)Math.Ceiling(velocity * 10f) - 1f;
-		float mark = tenths / 10f;
-		if (mark >= velocity)
-		{
-			mark = (tenths - 1f) / 10f;
-		}
-		float next = velocity - step;
-		return next < mark ? mark : next;
 	}
 }

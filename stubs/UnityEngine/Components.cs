@@ -49,7 +49,8 @@ namespace UnityEngine
 
 	public sealed class Camera : Behaviour
 	{
-		public float fieldOfView = 60, orthographicSize = 100;
+		public float orthographicSize = 100;
+		internal float fieldOfView = 60;
 		public float[] layerCullDistances = new float[32];
 		/// <summary>Host API: the replacement shader last set, null after a reset.</summary>
 		public Shader replacementShader;

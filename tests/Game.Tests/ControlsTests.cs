@@ -135,7 +135,7 @@ public class ArcadeRotorAndPedalsTests : GameTest
 			h.AddComponent<Rigidbody>().isKinematic = true;
 			Dashboard_Gauges_Script gauges = new GameObject("dashboard").AddComponent<Dashboard_Gauges_Script>();
 			gauges.player_gameobject = h;
-			gauges.bingo_prefab = HelicopterTest.Prefab("bingo");
+			gauges.bingo_prefab = Prefab("bingo");
 		});
 		Engine.Step(0.02f);
 		NOTE_pedals.showPedalsNote = true;

@@ -9,13 +9,6 @@ public abstract class PlayerSceneTest : GameTest
 {
 	protected GameObject player;
 
-	protected static GameObject Prefab(string name)
-	{
-		GameObject go = new GameObject(name);
-		Engine.Prefab(go);
-		return go;
-	}
-
 	protected void Load(string scene, Vector3 at, bool ground, Action more)
 	{
 		Engine.LoadScene(scene, () =>

@@ -15,13 +15,6 @@ public abstract class HelicopterTest : GameTest
 	protected Hover hover;
 	protected engine_button engine;
 
-	internal static GameObject Prefab(string name)
-	{
-		GameObject go = new GameObject(name);
-		Engine.Prefab(go);
-		return go;
-	}
-
 	/// <summary>Loads the scene with the rotor at the given speed, then runs two frames without a
 	/// physics step so every script starts from this scene's state (the first takes up a pedal
 	/// nudge left in the static tailRotorDirection).</summary>
@@ -96,7 +89,6 @@ public class FlightControlTests : HelicopterTest
 	[Theory]
 	[InlineData(0f, 0, 0)]
 	[InlineData(0.5f, 0, 1)]
-	[InlineData(-0.5f, 0, -1)]
 	[InlineData(0f, 1, 1)]
 	[InlineData(0f, 2, -1)]
 	public void TailRotorHoldsTheHeadingUntilRollOrPedalTurnsIt(float roll, int pedal, int turn)

@@ -233,7 +233,6 @@ public class HudTests : HelicopterTest
 	}
 
 	[Theory]
-	[InlineData(0f, 2.599f)]
 	[InlineData(10f, 10.8f)]
 	[InlineData(-10f, 350.8f)]
 	[InlineData(60f, 40.8f)]

@@ -38,6 +38,9 @@ public abstract class GameTest : IDisposable
 		return go.AddComponent<T>();
 	}
 
+	/// <summary>A blank prefab placeholder where the scene would hold art.</summary>
+	protected static GameObject Prefab(string name) { return Engine.Prefab(new GameObject(name)); }
+
 	static Vector2 Centre(Component button)
 	{
 		Rect inset = button.guiTexture.pixelInset;
