@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// Engine start/stop button of the simulation levels. Starting spools the rotor up by 0.1 a second
-/// to 1, stopping spools it down by 0.1 a second to 0.
+/// to 1. Whenever the engine is off, by the stop tap or a crash, the rotor spools down by 0.1 a
+/// second to 0.
 /// </summary>
 [Serializable]
 public class engine_button : MonoBehaviour
@@ -46,6 +47,12 @@ public class engine_button : MonoBehaviour
 				rotationTurningOff = true;
 				starting = false;
 			}
+		}
+
+		if (engineOff && helicopter_script.rotor_Velocity > 0f)
+		{
+			starting = false;
+			rotationTurningOff = true;
 		}
 
 		if (starting)

@@ -15,9 +15,10 @@ public abstract class HelicopterTest : GameTest
 	protected Hover hover;
 	protected engine_button engine;
 
-	/// <summary>Loads the scene with the rotor at the given speed, then runs two frames without a
-	/// physics step so every script starts from this scene's state (the first takes up a pedal
-	/// nudge left in the static tailRotorDirection).</summary>
+	/// <summary>Loads the scene; for a turning rotor the engine is started as a player would and
+	/// spools the rotor up to the given speed while the helicopter is held in place. Then runs two
+	/// frames without a physics step so every script starts from this scene's state (the first
+	/// takes up a pedal nudge left in the static tailRotorDirection).</summary>
 	protected void Load(string scene, float height, float rotor, Action more = null)
 	{
 		Engine.LoadScene(scene, () =>
@@ -60,7 +61,14 @@ public abstract class HelicopterTest : GameTest
 			gauges.bingo_prefab = Prefab("bingo");
 			if (more != null) more();
 		});
-		helicopter_script.rotor_Velocity = rotor;
+		if (rotor > 0)
+		{
+			bool kinematic = heli.rigidbody.isKinematic;
+			heli.rigidbody.isKinematic = true;
+			Tap(engine);
+			while (helicopter_script.rotor_Velocity < rotor) Engine.Step(0.02f);
+			heli.rigidbody.isKinematic = kinematic;
+		}
 		Engine.Step(0);
 		Engine.Step(0);
 	}
@@ -144,9 +152,9 @@ public class CrashTests : HelicopterTest
 	AudioSource hard, gearSound;
 
 	/// <summary>The gear box 0.01 above the ground, falling at speed: it lands in the first frame.</summary>
-	void Drop(float speed)
+	void Drop(float speed, float rotor = 0)
 	{
-		Load("Level7", 0.86f, 0, () =>
+		Load("Level7", 0.86f, rotor, () =>
 		{
 			Landing_hard landing = heli.gameObject.AddComponent<Landing_hard>();
 			landing.sound_Land_Hard = hard = new GameObject("land hard").AddComponent<AudioSource>();
@@ -158,9 +166,9 @@ public class CrashTests : HelicopterTest
 	}
 
 	[Fact]
-	public void HardVerticalImpactLeavesAWreck()
+	public void HardVerticalImpactLeavesAWreckAndWindsTheRotorDown()
 	{
-		Drop(10);
+		Drop(10, 0.5f);
 		Assert.Same(heli.highVrakMesh.mesh, heli.GetComponent<MeshFilter>().mesh);
 		Assert.Same(heli.high_Vrak_Mat, heli.renderer.material);
 		Assert.NotNull(GameObject.Find("explosion(Clone)"));
@@ -168,6 +176,13 @@ public class CrashTests : HelicopterTest
 		Assert.True(helicopter_script.crashedHelicopter);
 		Engine.Step(0.02f);
 		Assert.NotNull(GameObject.Find("wreck explosion(Clone)"));
+		Engine.Run(1);
+		Assert.False(engine_button.starting);
+		Assert.True(engine_button.rotationTurningOff);
+		Assert.InRange(helicopter_script.rotor_Velocity, 0.35f, 0.45f);
+		Engine.Run(4);
+		Assert.Equal(0f, helicopter_script.rotor_Velocity);
+		Assert.False(engine_button.rotationTurningOff);
 	}
 
 	[Theory]
@@ -238,7 +253,11 @@ public class HoverHoldTests : HelicopterTest
 	{
 		Load("Level7", 10, 1);
 		Tap(hover);
-		if (cause == "rotor drop") helicopter_script.rotor_Velocity = 0.44f;
+		if (cause == "rotor drop")
+		{
+			Tap(engine);
+			Engine.Run(5.6f);
+		}
 		if (cause == "crash") helicopter_script.crashedHelicopter = true;
 		if (cause == "tap") Tap(hover);
 		Engine.Step(0.02f);

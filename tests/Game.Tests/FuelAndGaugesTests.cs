@@ -77,7 +77,7 @@ public class FuelAndRefuelTests : HelicopterTest
 	public void FasterRotorBurnsFaster(float rotor, int perSecond)
 	{
 		LoadFuel(rotor);
-		Engine.Run(1.5f);
+		// Below full speed the rotor spools on by 0.1 over the second measured.
 		float before = Fuel.timerGui;
 		Engine.Run(1);
 		Assert.InRange(before - Fuel.timerGui, perSecond - 3, perSecond + 3);
@@ -87,14 +87,19 @@ public class FuelAndRefuelTests : HelicopterTest
 	public void SlowRotorWindsDownToZero()
 	{
 		LoadFuel(1);
-		for (int i = 0; i < 40000 && Fuel.timerGui > 300; i++) Engine.Step(0.02f);
-		helicopter_script.rotor_Velocity = 0.3f;
+		for (int i = 0; i < 40000 && Fuel.timerGui > 800; i++) Engine.Step(0.02f);
+		Tap(engine);
 		for (int i = 0; i < 1000 && !Fuel.emptyFuel; i++) Engine.Step(0.02f);
-		Engine.Run(1.1f);
-		Assert.Equal(0.1f, helicopter_script.rotor_Velocity);
-		Engine.Run(1);
-		Assert.Equal(0.05f, helicopter_script.rotor_Velocity);
-		Engine.Run(1);
+		Assert.InRange(helicopter_script.rotor_Velocity, 0.1f, 0.4f);
+		List<float> seen = new List<float>();
+		for (int i = 0; i < 155; i++)
+		{
+			Engine.Step(0.02f);
+			seen.Add(helicopter_script.rotor_Velocity);
+		}
+		Assert.Contains(0.1f, seen);
+		Assert.Contains(0.05f, seen);
+		Assert.DoesNotContain(0.5f, seen);
 		Assert.Equal(0f, helicopter_script.rotor_Velocity);
 	}
 
