@@ -53,6 +53,9 @@ public class Fuel : MonoBehaviour {
 			// directly.
 			if(Refuel_button_script.refuelBtnPressed==true && refuel==true){UpdateTimerGui();}
 			
+		}else{
+			// Outside a refuel nothing is added back, so CheckTime subtracts nothing extra.
+			rozdil=0;
 		}
 		if(emptyFuel!=true){		
 		

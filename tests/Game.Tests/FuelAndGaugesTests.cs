@@ -67,6 +67,16 @@ public class FuelAndRefuelTests : HelicopterTest
 		Assert.False(Fuel.emptyFuel);
 		Assert.Equal(16, Create_missile.helfire_number);
 		Assert.True(rackSlot.enabled);
+
+		// Take off from the zone: the tank then burns at the rotor's rate (0.35 to 0.45: 50 a second).
+		Tap(engine);
+		Engine.Run(3.5f);
+		heli.transform.position = new Vector3(0, 10, 0);
+		Engine.Step(0.02f);
+		Assert.False(Fuel.refuel);
+		float before = Fuel.timerGui;
+		Engine.Run(1);
+		Assert.InRange(before - Fuel.timerGui, 47, 53);
 	}
 
 	[Theory]
