@@ -81,6 +81,9 @@ public class GUI_guit : MonoBehaviour {
 					}
 					
 					
+					// Time runs again in the menu: quitting is the one way out of a paused game.
+					Time.timeScale = 1;
+					
 					// Both branches load the same scene and clear the crash flag.
 					if (Resolution_script.lowRes == _clicked || Screen.width<1000){
 						Application.LoadLevel("temp_scene_menu");

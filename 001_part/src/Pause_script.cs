@@ -13,7 +13,6 @@ public class Pause_script : MonoBehaviour
 	public virtual void Awake()
 	{
 		pauseValue = false;
-		Time.timeScale = 1;
 	}
 
 	public virtual void Update()

@@ -9,9 +9,4 @@ public class Resolution_script : MonoBehaviour
 {
 	[NonSerialized]
 	public static bool lowRes;
-
-	public virtual void Awake()
-	{
-		lowRes = false;
-	}
 }

@@ -66,6 +66,25 @@ public class PauseTests : GameTest
 	}
 
 	[Fact]
+	public void Nevada1NoteFreezesTimeWhateverTheAwakeOrderAndQuitWhilePausedRunsTheMenu()
+	{
+		Engine.LoadScene("Nevada1", () =>
+		{
+			Button<GUI_pause_note>(0.5f, 0.3f);
+			pause = Button<Pause_script>(0.5f, 0.9f);
+			quit = Button<GUI_guit>(0.5f, 0.5f);
+		});
+		Engine.Step(0.02f);
+		Assert.Equal(0f, Time.timeScale);
+		Engine.Run(5);
+		Tap(pause);
+		Assert.Equal(0f, Time.timeScale);
+		Tap(quit);
+		Assert.Equal("temp_scene_menu", Application.loadedLevelName);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
+	[Fact]
 	public void QuitIsDeadUntilPaused()
 	{
 		Load("Level7", false);
@@ -139,6 +158,16 @@ public class MenuTests : GameTest
 		Assert.Equal(next, Application.loadedLevelName);
 		Assert.Equal(1, click.plays);
 		Assert.Same(info.guiFreeFlight_tapped, face.texture);
+	}
+
+	[Fact]
+	public void TheLowResFlagOutlivesALaterSceneWithAResolutionScript()
+	{
+		LoadInfo("Main_menu_LO", true);
+		Tap(info);
+		LoadInfo("LO_Info", false);
+		Tap(info);
+		Assert.Equal("Main_menu_LO", Application.loadedLevelName);
 	}
 
 	[Theory]
