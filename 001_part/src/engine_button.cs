@@ -44,7 +44,6 @@ public class engine_button : MonoBehaviour
 			else
 			{
 				engineOff = true;
-				rotationTurningOff = true;
 				starting = false;
 			}
 		}
