@@ -14,9 +14,9 @@ public class GUI_pause_note : MonoBehaviour {
 		
 		useGUILayout = false;
 		
-		// Only the four Nevada1 scenes show this note and freeze time for it.
-		if (Application.loadedLevelName == "Nevada1" || Application.loadedLevelName == "Nevada1_arcade" 
-			|| Application.loadedLevelName == "LO_Nevada1" || Application.loadedLevelName == "LO_Nevada1_arcade") {
+		// Only the four Nevada1 scenes, with the tutorial on, show this note and freeze time for it.
+		if (PlayerPrefs.GetInt("tutorial") == 1 && (Application.loadedLevelName == "Nevada1" || Application.loadedLevelName == "Nevada1_arcade" 
+			|| Application.loadedLevelName == "LO_Nevada1" || Application.loadedLevelName == "LO_Nevada1_arcade")) {
 			
 		
 			guiPauseNotePaused = true;

@@ -68,6 +68,7 @@ public class PauseTests : GameTest
 	[Fact]
 	public void Nevada1NoteFreezesTimeWhateverTheAwakeOrderAndQuitWhilePausedRunsTheMenu()
 	{
+		PlayerPrefs.SetInt("tutorial", 1);
 		Engine.LoadScene("Nevada1", () =>
 		{
 			Button<GUI_pause_note>(0.5f, 0.3f);

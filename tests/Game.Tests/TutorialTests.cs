@@ -174,12 +174,22 @@ public class TutorialTests : GameTest
 	}
 
 	[Fact]
-	public void TutorialOffShowsNoHintAndThePauseNoteEndsAfterFiveRealSeconds()
+	public void ThePauseNoteEndsAfterFiveRealSeconds()
+	{
+		LoadMission1(true);
+		Engine.Run(4.9f);
+		Assert.Equal(0f, Time.timeScale);
+		Assert.True(Shown(pauseNote));
+		Engine.Run(0.2f);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(Shown(pauseNote));
+		Assert.False(GUI_pause_note.guiPauseNotePaused);
+	}
+
+	[Fact]
+	public void TutorialOffShowsNoHintAndLeavesTimeRunning()
 	{
 		LoadMission1(false);
-		Tap(pauseNote);
-		Assert.Equal(0f, Time.timeScale);
-		Engine.Run(5);
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(GUI_pause_note.guiPauseNotePaused);
 		Tap(engine);
