@@ -56,6 +56,8 @@ public class Destruction_ac130 : MonoBehaviour
             machine_gun_radius.inRadius = false;
             UnityEngine.Object.Instantiate(this.explosion_Prefab, this.transform.position, this.transform.rotation);
             UnityEngine.Object.Destroy(this.gameObject);
+            // Nothing below runs for a target that is gone, so the in-range flag stays cleared.
+            return;
         }
         // The distance is truncated to whole units, so 499.9 becomes 499 and counts as in range.
         // The kulomet field must be assigned, or this line throws every frame.

@@ -103,10 +103,10 @@ public class EnemyTests : PlayerSceneTest
 	}
 
 	[Fact]
-	public void InMissionSixTheTurretShootsDownTheGunshipBeforeThePlayer()
+	public void InMissionSixTheTurretShootsDownTheGunshipThenWaitsForThePlayerInItsRadius()
 	{
 		GameObject gunship = null;
-		LoadTurret("Level6", new Vector3(0, 5, 150), () =>
+		LoadTurret("Level6", new Vector3(0, 5, 300), () =>
 		{
 			gunship = new GameObject("ac130");
 			gunship.transform.position = new Vector3(60, 30, 300);
@@ -125,6 +125,12 @@ public class EnemyTests : PlayerSceneTest
 		Assert.False(gunship);
 		Assert.False(target_helfires.locked);
 		Assert.Equal(new Vector3(60, 30, 300), GameObject.Find("explosion(Clone)").transform.position);
+		Assert.False(machine_gun_radius.inRadius);
+		player.transform.position = new Vector3(150, 5, 300);
+		Engine.Run(0.5f);
+		Assert.False(Facing(turret.transform, player.transform.position));
+		player.transform.position = new Vector3(0, 5, 150);
+		Engine.Run(0.1f);
 		Assert.True(Facing(turret.transform, player.transform.position));
 	}
 
