@@ -164,13 +164,14 @@ public class helicopter_script : MonoBehaviour {
 			up_Vector += formulka * max_Rotor_Force * rotor_Velocity;
 			rigidbody.AddRelativeForce(Vector3.up * max_Rotor_Force * rotor_Velocity);
 			
-			// Beyond 20 degrees of tilt, an extra third of the rotor force pushes forward.
-			if(Vector3.Angle(Vector3.up, transform.up) > 20)
+			// Beyond 20 degrees of tilt, an extra third of the rotor force pushes forward, or
+			// backward while the nose is up.
+			if(Vector3.Angle(Vector3.up, transform.up) > 20 && transform.forward.y <= 0)
 			{
 				rigidbody.AddRelativeForce(Vector3.forward * max_Rotor_Force * rotor_Velocity/3);
 			}
 			
-			if(Vector3.Angle(Vector3.up, transform.up) < -20)
+			if(Vector3.Angle(Vector3.up, transform.up) > 20 && transform.forward.y > 0)
 			{
 				rigidbody.AddRelativeForce(-Vector3.forward * max_Rotor_Force * rotor_Velocity/3);
 			}

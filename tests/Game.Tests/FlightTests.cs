@@ -112,6 +112,24 @@ public class FlightControlTests : HelicopterTest
 		else Assert.True(yaw * turn > 0.5f, "yaw " + yaw);
 	}
 
+	/// <summary>Past 20 degrees the extra push follows the nose: down moves forward, up moves back
+	/// just as fast.</summary>
+	[Fact]
+	public void SteepTiltPushesTowardTheLowerSide()
+	{
+		float[] speed = new float[2];
+		for (int i = 0; i < 2; i++)
+		{
+			Input.acceleration = new Vector3(0, 0, -1);
+			Load("Level7", 10, 1);
+			heli.transform.rotation = Quaternion.Euler(i == 0 ? 30 : -30, 0, 0);
+			Engine.Run(0.1f);
+			speed[i] = heli.rigidbody.velocity.z;
+		}
+		Assert.True(speed[0] > 0);
+		Assert.Equal(-speed[0], speed[1], 3);
+	}
+
 	[Theory]
 	[InlineData("flying", RigidbodyConstraints.None)]
 	[InlineData("parked", RigidbodyConstraints.FreezeRotationY)]
