@@ -32,8 +32,9 @@ public class NOTE_tutorial2_complete : MonoBehaviour
 	public virtual IEnumerator ShowNote()
 	{
 		yield return new WaitForSeconds(10);
-		// ready is static so other scripts can read it; it is set ten seconds after the first
-		// shot.
+		// The note shows ten seconds after the first shot; ready is static so other scripts can
+		// read it.
+		guiTexture.enabled = true;
 		ready = true;
 		yield return new WaitForSeconds(5);
 

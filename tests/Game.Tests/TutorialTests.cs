@@ -216,12 +216,18 @@ public class TutorialTests : GameTest
 		NOTE_center center = null;
 		NOTE_target target = null;
 		NOTE_fire fire = null;
+		NOTE_tutorial2_complete done = null;
+		Create_missile hellfire = null;
 		Load("Nevada2", false, () =>
 		{
 			targetView = Note<NOTE_targetView>();
 			center = Note<NOTE_center>();
 			target = Note<NOTE_target>();
 			fire = Note<NOTE_fire>();
+			done = Note<NOTE_tutorial2_complete>();
+			hellfire = Button<Create_missile>(0.7f, 0.7f);
+			hellfire.playerHelicopter = heli;
+			hellfire.projectile = Prefab("missile");
 		});
 		Engine.Run(1.1f);
 		Assert.False(Shown(targetView));
@@ -246,5 +252,11 @@ public class TutorialTests : GameTest
 		Assert.Equal(4, NOTE_variables.stav);
 		Engine.Run(0.6f);
 		Assert.True(Shown(fire));
+		Tap(hellfire);
+		Assert.Equal(15, Create_missile.helfire_number);
+		Engine.Run(9.9f);
+		Assert.False(Shown(done));
+		Engine.Run(0.2f);
+		Assert.True(Shown(done));
 	}
 }
