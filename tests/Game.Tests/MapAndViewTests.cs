@@ -227,7 +227,7 @@ public class MapAndViewTests : PlayerSceneTest
 	[InlineData("River02", 0.5f, true)]
 	[InlineData("River02", 0.2f, false)]
 	[InlineData("Road", 0.5f, false)]
-	public void SprayOnlyOverTheRiverWithTheRotorTurning(string below, float rotor, bool spray)
+	public void SprayOnlyOverTheRiverWithTheRotorTurningAndGoneOnLeaving(string below, float rotor, bool spray)
 	{
 		Load("Level9", new Vector3(0, 100, 0), false, () =>
 		{
@@ -240,6 +240,9 @@ public class MapAndViewTests : PlayerSceneTest
 		helicopter_script.rotor_Velocity = rotor;
 		player.transform.position = new Vector3(0, 5, 0);
 		Engine.Step(0.02f);
-		Assert.Equal(spray, GameObject.Find("waterEffect(Clone)") != null);
+		Assert.Equal(spray, GameObject.Find("waterEffect") != null);
+		player.transform.position = new Vector3(0, 100, 0);
+		Engine.Step(0.02f);
+		Assert.Null(GameObject.Find("waterEffect"));
 	}
 }
