@@ -1821,6 +1821,14 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 					Destruction_Auto_sedan.getHit = true;
 				}
 			}
+			if (Helicopter_Missile_Script.hit.collider.name == "Auto_sedan_2")
+			{
+				Destruction_Auto_sedan_2.missileHits++;
+				if (Destruction_Auto_sedan_2.missileHits == 1)
+				{
+					Destruction_Auto_sedan_2.getHit = true;
+				}
+			}
 			if (Helicopter_Missile_Script.hit.collider.name == "Land_Rover")
 			{
 				Destruction_Land_Rover.missileHits++;

@@ -2157,6 +2157,14 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
                                 Destruction_Auto_sedan.getHit = true;
                         }
 
+                        if (hit.collider.name == "Auto_sedan_2"){
+
+                            Destruction_Auto_sedan_2.gunHits++;
+
+                            if (Destruction_Auto_sedan_2.gunHits == 10)
+                                Destruction_Auto_sedan_2.getHit = true;
+                        }
+
                         if (hit.collider.name == "Land_Rover"){
 
                             Destruction_Land_Rover.gunHits++;

@@ -136,8 +136,8 @@ public class WeaponTests : GameTest
 	}
 
 	/// <summary>Each kind of hit threshold: a plain count, the two stages of the bridge, a count that
-	/// depends on the mission, a soldier matched by tag, a name no table counts in that mission, and
-	/// the gun's FLIR table.</summary>
+	/// depends on the mission, a soldier matched by tag, a name no table counts in that mission, the
+	/// second sedan outside FLIR, and the gun's FLIR table.</summary>
 	[Theory]
 	[InlineData("gun", "Level8", "most", null, 25, "Destruction_most", "getHit1")]
 	[InlineData("gun", "Level8", "most", null, 45, "Destruction_most", "getHit")]
@@ -145,11 +145,13 @@ public class WeaponTests : GameTest
 	[InlineData("gun", "Level8", "Sarge_1", null, 1, "Destruction_Sarge_klecici", "getHit")]
 	[InlineData("gun", "Level7", "Sarge_1", null, 0, "Destruction_Sarge_1", "getHit")]
 	[InlineData("gun", "Level11", "rifleman", "soldier", 1, "Destruction_Sarge_3", "getHit")]
+	[InlineData("gun", "Level7", "Auto_sedan_2", null, 10, "Destruction_Auto_sedan_2", "getHit")]
 	[InlineData("gun FLIR", "Level6", "abramsM1_1", null, 20, "Destruction_abramsM1_1", "getHit")]
 	[InlineData("rockets", "Level7", "komin", null, 3, "Destruction_komin", "getHit")]
 	[InlineData("rockets", "Level8", "most", null, 4, "Destruction_most", "getHit1")]
 	[InlineData("rockets", "Level8", "most", null, 7, "Destruction_most", "getHit")]
 	[InlineData("rockets", "Level5", "Sarge_2", null, 2, "Destruction_Sarge_2", "getHit")]
+	[InlineData("rockets", "Level7", "Auto_sedan_2", null, 1, "Destruction_Auto_sedan_2", "getHit")]
 	public void FlagRisesOnTheThresholdHit(string weapon, string scene, string name, string tag, int hits, string script, string flag)
 	{
 		Load(scene, name, script, tag ?? "target");
