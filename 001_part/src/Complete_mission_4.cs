@@ -15,6 +15,7 @@ public class Complete_mission_4 : MonoBehaviour
     
     public virtual void Awake()
     {
+        Destruction_US_truck_2.getHit = false;
         Destruction_uaz_3.getHit = false;
         Destruction_uaz_2.getHit = false;
         Destruction_terrorist_1.getHit = false;
@@ -26,8 +27,7 @@ public class Complete_mission_4 : MonoBehaviour
     public virtual void Update()
     {
         bool @bool = true;
-        // All five targets must be down. Destruction_US_truck_2 is checked here but not reset in
-        // Awake, so a true value left from an earlier scene still counts.
+        // All five targets must be down.
         if (Destruction_US_truck_2.getHit == @bool && Destruction_uaz_3.getHit == @bool && Destruction_uaz_2.getHit == @bool && Destruction_terrorist_1.getHit == @bool && Destruction_terrorist_2.getHit == @bool)
         {
             splneno = true;

@@ -16,11 +16,13 @@ public class Complete_mission_5 : MonoBehaviour
     
     public virtual void Awake()
     {
-        // Only the listed flags are reset. Terrorists 3 and 4 and civilians 2 and 3 keep whatever
-        // value they had before this scene.
         Destruction_civil_1.getHit = false;
+        Destruction_civil_2.getHit = false;
+        Destruction_civil_3.getHit = false;
         Destruction_terrorist_1.getHit = false;
         Destruction_terrorist_2.getHit = false;
+        Destruction_terrorist_3.getHit = false;
+        Destruction_terrorist_4.getHit = false;
         complete = false;
         splneno = false;
         terrorists_dead = false;

@@ -19,9 +19,7 @@ public class Complete_mission_6 : MonoBehaviour
         Destruction_abramsM1_1.getHit = false;
         Destruction_abramsM1_2.getHit = false;
         Destruction_abramsM1_3.getHit = false;
-        // Destruction_toyota is reset here, but Update tests Destruction_toyota_2, which this
-        // Awake does not reset.
-        Destruction_toyota.getHit = false;
+        Destruction_toyota_2.getHit = false;
         complete = false;
         splneno = false;
         terrorists_dead = false;

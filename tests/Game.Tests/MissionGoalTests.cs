@@ -61,7 +61,8 @@ public class MissionGoalTests : GameTest
 		Assert.True(Mission_complete.missionComplete);
 	}
 
-	/// <summary>Each mission's goal: waiting in the zone does nothing until its last target falls.</summary>
+	/// <summary>Each mission's goal: no flag an earlier scene left counts, and waiting in the
+	/// zone does nothing until its last target falls.</summary>
 	[Theory]
 	[InlineData("Udoli1", "Complete_mission_4", "US_truck_2 uaz_3 uaz_2 terrorist_1 terrorist_2")]
 	[InlineData("Level5", "Complete_mission_5", "terrorist_1 terrorist_2 terrorist_3 terrorist_4")]
@@ -70,9 +71,12 @@ public class MissionGoalTests : GameTest
 	[InlineData("Level9", "Complete_mission_9", "boat_1 boat_2 boat_3")]
 	public void LastTargetDownInTheZoneCompletes(string scene, string tracker, string targets)
 	{
-		Load(scene, tracker);
-		MoveTo(zone);
 		string[] names = targets.Split(' ');
+		// Left down by an earlier scene: the tracker starts its mission with none of them down.
+		foreach (string name in names) MissionTargets.Static("Destruction_" + name).SetValue(null, true);
+		Load(scene, tracker);
+		foreach (string name in names) Assert.False((bool)MissionTargets.Static("Destruction_" + name).GetValue(null), name);
+		MoveTo(zone);
 		foreach (string name in names) MissionTargets.Static("Destruction_" + name).SetValue(null, true);
 		MissionTargets.Static("Destruction_" + names[names.Length - 1]).SetValue(null, false);
 		Engine.Step(0.02f);
@@ -89,9 +93,13 @@ public class MissionGoalTests : GameTest
 	[Fact]
 	public void CivilianHitSpoilsMissionFive()
 	{
+		Destruction_civil_2.getHit = Destruction_civil_3.getHit = true;
 		Load("Level5", "Complete_mission_5");
-		foreach (string name in "terrorist_1 terrorist_2 terrorist_3 terrorist_4 civil_1".Split(' '))
+		foreach (string name in "terrorist_1 terrorist_2 terrorist_3 terrorist_4".Split(' '))
 			MissionTargets.Static("Destruction_" + name).SetValue(null, true);
+		Engine.Step(0.02f);
+		Assert.True(Complete_mission_5.splneno);
+		Destruction_civil_1.getHit = true;
 		MoveTo(zone);
 		Assert.True(Complete_mission_5.terrorists_dead);
 		Assert.False(Complete_mission_5.splneno);
