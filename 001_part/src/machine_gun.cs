@@ -142,10 +142,11 @@ public class machine_gun : MonoBehaviour {
 				Transform fire = (Transform)Instantiate( rocketPrefab, GameObject.Find("spawnPoint").transform.position, transform.rotation);
 				fire.rigidbody.AddForce( transform.forward * 20000);
 				Instantiate(machine_gun_effect, GameObject.Find("spawnPoint").transform.position, GameObject.Find("spawnPoint").transform.rotation);
+				// The burst timers start with each round, not on every call.
+				StartCoroutine(Delay());
+				StartCoroutine(FireAgain());
 			}
 			
-			StartCoroutine(Delay());
-			StartCoroutine(FireAgain());
 		}
 	}
 }

@@ -148,10 +148,11 @@ public class machine_gun_2 : MonoBehaviour {
 				Transform fire = (Transform)Instantiate( rocketPrefab, GameObject.Find("spawnPoint_2").transform.position, transform.rotation);
 				fire.rigidbody.AddForce( transform.forward * 20000);
 				Instantiate(machine_gun_effect, GameObject.Find("spawnPoint_2").transform.position, GameObject.Find("spawnPoint_2").transform.rotation);
+				// The burst timers start with each round, not on every call.
+				StartCoroutine(Delay());
+				StartCoroutine(FireAgain());
 			}
 			
-			StartCoroutine(Delay());
-			StartCoroutine(FireAgain());
 		}
 	}
 }

@@ -123,10 +123,11 @@ public class machine_gun_3 : MonoBehaviour {
 				Transform fire = (Transform)Instantiate( rocketPrefab, GameObject.Find("spawnPoint_3").transform.position, transform.rotation);
 				fire.rigidbody.AddForce( transform.forward * 20000);
 				Instantiate(machine_gun_effect, GameObject.Find("spawnPoint_3").transform.position, GameObject.Find("spawnPoint_3").transform.rotation);
+				// The burst timers start with each round, not on every call.
+				StartCoroutine(Delay());
+				StartCoroutine(FireAgain());
 			}
 			
-			StartCoroutine(Delay());
-			StartCoroutine(FireAgain());
 		}
 	}
 }
