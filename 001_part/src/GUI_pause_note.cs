@@ -57,7 +57,8 @@ public class GUI_pause_note : MonoBehaviour {
 		float end = Time.realtimeSinceStartup + 5;
 		while (Time.realtimeSinceStartup < end) yield return null;
 		
-		Time.timeScale = 1;
+		// A tap may have ended the note already and the pause button stopped time since.
+		if (guiPauseNotePaused) Time.timeScale = 1;
 		
 		guiTexture.enabled = false;
 		

@@ -6,6 +6,7 @@ using Xunit;
 public class TutorialTests : GameTest
 {
 	engine_button engine;
+	Pause_script pause;
 	Hover hover;
 	gear gearButton;
 	GUI_tail_rotor right;
@@ -50,7 +51,7 @@ public class TutorialTests : GameTest
 			level.AddComponent<target_helfires>();
 			level.AddComponent<Complete_mission_2>();
 			Button<GUI_rotor>(0.9f, 0.5f);
-			Button<Pause_script>(0.5f, 0.95f);
+			pause = Button<Pause_script>(0.5f, 0.95f);
 			engine = Button<engine_button>(0.1f, 0.1f);
 			hover = Button<Hover>(0.2f, 0.1f);
 			gearButton = Button<gear>(0.9f, 0.1f);
@@ -184,6 +185,18 @@ public class TutorialTests : GameTest
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(Shown(pauseNote));
 		Assert.False(GUI_pause_note.guiPauseNotePaused);
+	}
+
+	[Fact]
+	public void APauseAfterTheNoteIsTappedAwayOutlastsItsFiveSeconds()
+	{
+		LoadMission1(true);
+		Tap(pauseNote);
+		Engine.Run(2);
+		Tap(pause);
+		Engine.Run(3.1f);
+		Assert.True(Pause_script.pauseValue);
+		Assert.Equal(0f, Time.timeScale);
 	}
 
 	[Fact]
