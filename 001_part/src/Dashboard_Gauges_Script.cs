@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -148,7 +147,7 @@ public class Dashboard_Gauges_Script : MonoBehaviour
                 int num = 0 + Screen.width / 50;
                 GUI.skin = myGUIskin;
                 var num2 = Screen.height / 5;
-                GUI.Label(new Rect(num, num2, Screen.width / 10, Screen.width / 10), RuntimeServices.op_Addition(rpmInt, " %"));
+                GUI.Label(new Rect(num, num2, Screen.width / 10, Screen.width / 10), rpmInt + " %");
                 if (Flir_script.inThird == fboolean)
                 {
                     // 3.281 converts metres to feet. For example, 10 m shows 33 ft.
@@ -158,7 +157,7 @@ public class Dashboard_Gauges_Script : MonoBehaviour
                     int num4 = width - num3;
                     int num5 = Screen.height / 4;
                     int num6 = Screen.width / 10;
-                    GUI.Label(new Rect(num4, num5, num6, Screen.width / 10), RuntimeServices.op_Addition(roundFloat, " ft"));
+                    GUI.Label(new Rect(num4, num5, num6, Screen.width / 10), roundFloat + " ft");
                     fY = Fuel.timerGui;
                     fX = Fuel.Fuel_quantity / 100;
                     fXz = 1;
@@ -168,7 +167,7 @@ public class Dashboard_Gauges_Script : MonoBehaviour
                     int width3 = width2 - num7;
                     int num8 = Screen.height / 3;
                     int num9 = Screen.width / 20;
-                    GUI.Label(new Rect(width3, num8, num9, Screen.width / 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition("FUEL: ", Mathf.Round(fYz)), "%"));
+                    GUI.Label(new Rect(width3, num8, num9, Screen.width / 20), "FUEL: " + Mathf.Round(fYz) + "%");
                 }
             }
             // These statics update even while the labels are hidden, as long as the scene is not

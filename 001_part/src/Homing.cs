@@ -29,7 +29,7 @@ public class Homing : UnityEngine.MonoBehaviour
     {
         // With an empty target list the missile neither turns nor moves, and the collider delay
         // below is never started.
-        if (UnityScript.Lang.Extensions.get_length((System.Array)target_helfires.mytargets) > 0)
+        if (target_helfires.mytargets.Length > 0)
         {
             target = target_helfires.targetPos.transform;
             // LookRotation needs a non-zero direction. If the missile sits exactly on the target
