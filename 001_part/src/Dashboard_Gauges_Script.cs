@@ -126,13 +126,12 @@ public class Dashboard_Gauges_Script : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool fboolean = true;
         useGUILayout = false;
-        if (GUI_rotor.simLevel == fboolean)
+        if (GUI_rotor.simLevel == true)
         {
             helicopter_throttle = helicopter_script.rotor_Velocity;
         }
-        if (GUI_rotor.simLevel == fboolean)
+        if (GUI_rotor.simLevel == true)
         {
             // Rotor velocity 1.0 shows as 100 %.
             rpmFloat = helicopter_script.rotor_Velocity * 100;
@@ -148,7 +147,7 @@ public class Dashboard_Gauges_Script : MonoBehaviour
                 GUI.skin = myGUIskin;
                 var num2 = Screen.height / 5;
                 GUI.Label(new Rect(num, num2, Screen.width / 10, Screen.width / 10), rpmInt + " %");
-                if (Flir_script.inThird == fboolean)
+                if (Flir_script.inThird == true)
                 {
                     // 3.281 converts metres to feet. For example, 10 m shows 33 ft.
                     float roundFloat = Mathf.Round(groundHit.distance * 3.281f);

@@ -33,8 +33,7 @@ public class Destruction_F16_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (getHit == flag)
+		if (getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, base.transform.position, base.transform.rotation);

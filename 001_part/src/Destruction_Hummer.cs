@@ -30,10 +30,9 @@ public class Destruction_Hummer : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// The flag stays true after the hit, so every live instance spawns its own wreck on the
 		// same frame.
-		if (getHit == flag)
+		if (getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, base.transform.position, base.transform.rotation);
@@ -41,7 +40,7 @@ public class Destruction_Hummer : MonoBehaviour
 		}
 		// This needs an exact match at 4000, so the fail fires only if timerGui lands on that
 		// value. It does not fire once mission 8 is complete.
-		if (Fuel.timerGui == 4000 && Complete_mission_8.complete != flag)
+		if (Fuel.timerGui == 4000 && Complete_mission_8.complete != true)
 		{
 			getHit = true;
 		}

@@ -26,9 +26,8 @@ public class Destruction_Hummer_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// The statics are shared by every instance, so one hit destroys every copy of this class.
-		if (getHit == flag)
+		if (getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, base.transform.position, base.transform.rotation);
@@ -36,7 +35,7 @@ public class Destruction_Hummer_2 : MonoBehaviour
 		}
 		// The check on the timer comes after the check on the hit, so the forced hit takes effect
 		// on the following frame.
-		if (Fuel.timerGui == 4000 && Complete_mission_8.complete != flag)
+		if (Fuel.timerGui == 4000 && Complete_mission_8.complete != true)
 		{
 			getHit = true;
 		}

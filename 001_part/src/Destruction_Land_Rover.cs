@@ -30,18 +30,17 @@ public class Destruction_Land_Rover : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Both branches do the same thing, so the result is the same whatever the mission number.
 		if (Level.in_missionNr == 11)
 		{
-			if (getHit == flag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(auto_sedan_vrak_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
-		else if (getHit == flag)
+		else if (getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(auto_sedan_vrak_Prefab, base.transform.position, base.transform.rotation);

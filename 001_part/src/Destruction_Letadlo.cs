@@ -21,8 +21,7 @@ public class Destruction_Letadlo : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (getHit == flag)
+		if (getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(letadlo_vrak_Prefab, base.transform.position, base.transform.rotation);

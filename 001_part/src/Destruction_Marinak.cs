@@ -28,14 +28,13 @@ public class Destruction_Marinak : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Outside mission 8 this does nothing, even when getHit is set.
 		if (Level.in_missionNr == 8)
 		{
 			// The body is placed at this fixed mission 8 spot, not where the soldier stood. The
 			// explosion still appears at the soldier's own spot.
 			position = new Vector3(2386.208f, -146.2686f, 877.5399f);
-			if (getHit == flag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(Sarge_dead_Prefab, position, base.transform.rotation);
@@ -43,7 +42,7 @@ public class Destruction_Marinak : MonoBehaviour
 			}
 			// Once the timer reaches exactly 4000 without mission 8 complete, this counts as a
 			// hit, and the soldier dies on the next frame.
-			if (Fuel.timerGui == 4000 && Complete_mission_8.complete != flag)
+			if (Fuel.timerGui == 4000 && Complete_mission_8.complete != true)
 			{
 				getHit = true;
 			}

@@ -28,14 +28,13 @@ public class Destruction_Marinak_5 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Outside mission 8 this does nothing, even when getHit is set.
 		if (Level.in_missionNr == 8)
 		{
 			// The body goes to a fixed spot in mission 8. The explosion still appears at the
 			// soldier's spot.
 			position = new Vector3(2382.358f, -146.3f, 859.7006f);
-			if (getHit == flag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(Sarge_dead_Prefab, position, base.transform.rotation);
@@ -43,7 +42,7 @@ public class Destruction_Marinak_5 : MonoBehaviour
 			}
 			// When the timer reaches exactly 4000 and mission 8 is not complete, a hit is forced
 			// and takes effect on the next frame.
-			if (Fuel.timerGui == 4000 && Complete_mission_8.complete != flag)
+			if (Fuel.timerGui == 4000 && Complete_mission_8.complete != true)
 			{
 				getHit = true;
 			}

@@ -26,14 +26,13 @@ public class Destruction_Nakladak : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		Vector3 position;
 		// Missions 11 and 5 each place the wreck at a fixed spot for that mission. Every other
 		// mission falls through to the last branch.
 		if (Level.in_missionNr == 11)
 		{
 			position = new Vector3(1148.721f, -142.9907f, -1942.719f);
-			if (getHit == flag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, position, base.transform.rotation);
@@ -43,14 +42,14 @@ public class Destruction_Nakladak : MonoBehaviour
 		else if (Level.in_missionNr == 5)
 		{
 			position = new Vector3(5724.979f, -142.8152f, 3773.48f);
-			if (getHit == flag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, position, base.transform.rotation);
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
-		else if (getHit == flag)
+		else if (getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 			// With no position given, the wreck keeps the position stored in its prefab.

@@ -30,8 +30,7 @@ public class Destruction_Nakladak_default : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (getHit == flag)
+		if (getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, base.transform.position, base.transform.rotation);

@@ -28,8 +28,7 @@ public class Destruction_Nakladak_letiste_1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (getHit == flag)
+		if (getHit == true)
 		{
 			// Level 24 uses its own wreck spot, and every other level shares a single fallback
 			// spot.

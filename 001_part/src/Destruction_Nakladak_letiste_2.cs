@@ -26,10 +26,9 @@ public class Destruction_Nakladak_letiste_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// The wreck always goes to this fixed spot, whatever the truck's position when hit.
 		Vector3 position = new Vector3(3074.494f, -28.3f, -360.4013f);
-		if (getHit == flag)
+		if (getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, position, base.transform.rotation);

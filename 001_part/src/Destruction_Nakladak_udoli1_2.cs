@@ -26,10 +26,9 @@ public class Destruction_Nakladak_udoli1_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// The wreck always goes to this fixed spot, while the explosion stays at the truck's spot.
 		Vector3 position = new Vector3(3861.749f, -142.3153f, -1131.085f);
-		if (getHit == flag)
+		if (getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, position, base.transform.rotation);

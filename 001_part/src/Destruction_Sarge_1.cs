@@ -28,13 +28,12 @@ public class Destruction_Sarge_1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Each mission places the body at its own fixed spot, and the explosion stays at the
 		// soldier's spot. In any mission other than 5, 8, 9, 11 or 12, a hit does nothing.
 		if (Level.in_missionNr == 5)
 		{
 			position = new Vector3(5709.191f, -143.7854f, 3761.776f);
-			if (getHit == flag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(Sarge_dead_Prefab, position, base.transform.rotation);
@@ -46,7 +45,7 @@ public class Destruction_Sarge_1 : MonoBehaviour
 		if (Level.in_missionNr == 8)
 		{
 			position = new Vector3(2329.146f, -146.6677f, 1002.798f);
-			if (getHit == flag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(Sarge_dead_Prefab, position, base.transform.rotation);
@@ -56,7 +55,7 @@ public class Destruction_Sarge_1 : MonoBehaviour
 		if (Level.in_missionNr == 9)
 		{
 			position = new Vector3(4755.093f, 66.18494f, 262.5263f);
-			if (getHit == flag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(Sarge_dead_Prefab, position, base.transform.rotation);
@@ -66,7 +65,7 @@ public class Destruction_Sarge_1 : MonoBehaviour
 		if (Level.in_missionNr == 11)
 		{
 			position = new Vector3(-611.1537f, 103.0744f, -83.40696f);
-			if (getHit == flag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(Sarge_dead_Prefab, position, base.transform.rotation);
@@ -76,7 +75,7 @@ public class Destruction_Sarge_1 : MonoBehaviour
 		if (Level.in_missionNr == 12)
 		{
 			position = new Vector3(-6088.892f, 37.38233f, 2607.508f);
-			if (getHit == flag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(Sarge_dead_Prefab, position, base.transform.rotation);

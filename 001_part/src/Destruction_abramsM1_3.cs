@@ -34,9 +34,8 @@ public class Destruction_abramsM1_3 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // Nothing in this class sets getHit; other code must raise it.
-        if (this.gameObject != null && Destruction_abramsM1_3.getHit == flag) {
+        if (this.gameObject != null && Destruction_abramsM1_3.getHit == true) {
             // Sets tempLocked before spawning and destroying, so the lock state is updated in the
             // same frame the target disappears.
             target_helfires.tempLocked = true;

@@ -47,8 +47,7 @@ public class Destruction_ac130 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (this.gameObject != null && Destruction_ac130.getHit == flag) {
+        if (this.gameObject != null && Destruction_ac130.getHit == true) {
             // Drops the weapon lock and the in-range flag before the object goes away, so neither
             // stays set for a target that no longer exists.
             target_helfires.locked = false;

@@ -47,8 +47,7 @@ public class Destruction_ar_house : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (this.gameObject != null && Destruction_ar_house.getHit1 == flag && !this.zniceno_lehce) {
+        if (this.gameObject != null && Destruction_ar_house.getHit1 == true && !this.zniceno_lehce) {
             UnityEngine.Object.Instantiate(this.explosion_Prefab, this.transform.position, this.transform.rotation);
             // Only the renderer is disabled, so the collider and this script stay active and the
             // later heavy-damage stage can still run.
@@ -58,7 +57,7 @@ public class Destruction_ar_house : MonoBehaviour
         }
         // Unlike other targets, the object itself is never destroyed; the zniceno guard alone
         // stops this block repeating.
-        if (this.gameObject != null && Destruction_ar_house.getHit == flag && !this.zniceno) {
+        if (this.gameObject != null && Destruction_ar_house.getHit == true && !this.zniceno) {
             UnityEngine.Object.Instantiate(this.explosion_Prefab, this.transform.position, this.transform.rotation);
             UnityEngine.Object.Instantiate(this.tank_vrak_Prefab, this.transform.position, this.transform.rotation);
             // Looks up the light wreckage by its clone name. If there is none, Find returns null

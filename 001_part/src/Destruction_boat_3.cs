@@ -44,8 +44,7 @@ public class Destruction_boat_3 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (this.gameObject != null && Destruction_boat_3.getHit == flag) {
+        if (this.gameObject != null && Destruction_boat_3.getHit == true) {
             // Releases the weapon lock before the boat is removed, so the lock does not keep
             // pointing at a destroyed object.
             target_helfires.locked = false;

@@ -44,8 +44,7 @@ public class Destruction_bus : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (this.gameObject != null && Destruction_bus.getHit == flag) {
+        if (this.gameObject != null && Destruction_bus.getHit == true) {
             // Releases the weapon lock before the bus is removed, so the lock does not keep
             // pointing at a destroyed object.
             target_helfires.locked = false;

@@ -40,11 +40,10 @@ public class Destruction_civil_1 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // In mission 12, destroying the building also kills this civilian.
-        if (Level.in_missionNr == 12 && Destruction_ar_house.getHit == flag)
+        if (Level.in_missionNr == 12 && Destruction_ar_house.getHit == true)
             Destruction_civil_1.getHit = true;
-        if (Destruction_civil_1.getHit == flag) {
+        if (Destruction_civil_1.getHit == true) {
             // The static flag stays set, so every instance of this class is replaced at once.
             UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.transform.position, this.transform.rotation);
             UnityEngine.Object.Destroy(this.gameObject);

@@ -40,15 +40,14 @@ public class Destruction_civil_2 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // In mission 5, being spotted before the terrorists are dead kills this civilian.
-        if (Level.in_missionNr == 5 && failed_radius.spotted == flag && !Complete_mission_5.terrorists_dead)
+        if (Level.in_missionNr == 5 && failed_radius.spotted == true && !Complete_mission_5.terrorists_dead)
             Destruction_civil_2.getHit = true;
         // In mission 12, destroying the building also kills this civilian.
-        if (Level.in_missionNr == 12 && Destruction_ar_house.getHit == flag)
+        if (Level.in_missionNr == 12 && Destruction_ar_house.getHit == true)
             Destruction_civil_2.getHit = true;
         // The static flag stays set, so every instance of this class is replaced at once.
-        if (Destruction_civil_2.getHit == flag) {
+        if (Destruction_civil_2.getHit == true) {
             UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.transform.position, this.transform.rotation);
             UnityEngine.Object.Destroy(this.gameObject);
         }

@@ -41,9 +41,8 @@ public class Destruction_civil_3 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // The static flag stays set, so every instance of this class is replaced at once.
-        if (Destruction_civil_3.getHit == flag) {
+        if (Destruction_civil_3.getHit == true) {
             UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.transform.position, this.transform.rotation);
             UnityEngine.Object.Destroy(this.gameObject);
         }

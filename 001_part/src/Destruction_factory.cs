@@ -30,8 +30,7 @@ public class Destruction_factory : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (this.gameObject != null && Destruction_factory.getHit == flag) {
+        if (this.gameObject != null && Destruction_factory.getHit == true) {
             UnityEngine.Object.Instantiate(this.explosion_Prefab, this.transform.position, this.transform.rotation);
             UnityEngine.Object.Instantiate(this.tank_vrak_Prefab, this.transform.position, this.transform.rotation);
             // Sets the temporary lock after the wreckage is spawned but before the object is

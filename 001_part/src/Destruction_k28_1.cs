@@ -44,8 +44,7 @@ public class Destruction_k28_1 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (this.gameObject != null && Destruction_k28_1.getHit == flag) {
+        if (this.gameObject != null && Destruction_k28_1.getHit == true) {
             // Releases the weapon lock before the target is removed, so the lock does not keep
             // pointing at a destroyed object.
             target_helfires.locked = false;

@@ -33,12 +33,10 @@ public class Destruction_k50_1 : MonoBehaviour
     /// </summary>
     public virtual object Update()
     {
-        bool flag = true;
-
         // Uses Unity's implicit bool conversion, which is also false for an object that has
         // already been destroyed.
         if (this.gameObject) {
-            if (Destruction_k50_1.getHit == flag) {
+            if (Destruction_k50_1.getHit == true) {
                 UnityEngine.Object.Instantiate(this.explosion_Prefab, this.transform.position, this.transform.rotation);
                 UnityEngine.Object.Instantiate(this.auto_sedan_vrak_Prefab, this.transform.position, this.transform.rotation);
                 // Sets tempLocked before the destroy, in the same frame the wreckage appears.

@@ -34,12 +34,11 @@ public class Destruction_k50_2 : MonoBehaviour
 
 	public virtual object Update()
 	{
-		bool infinityLag = true;
 		if (gameObject)
 		{
 			// getHit is never cleared here, so once raised every live instance of this class is
 			// destroyed.
-			if (getHit == infinityLag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
 				UnityEngine.Object.Instantiate(auto_sedan_vrak_Prefab, transform.position, transform.rotation);

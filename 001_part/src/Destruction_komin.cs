@@ -33,9 +33,8 @@ public class Destruction_komin : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
 		// Once getHit is true, every instance of this class is destroyed on its next Update.
-		if (gameObject != null && getHit == infinityLag)
+		if (gameObject != null && getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(tank_vrak_Prefab, transform.position, transform.rotation);

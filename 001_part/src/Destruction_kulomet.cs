@@ -43,8 +43,7 @@ public class Destruction_kulomet : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
-		if (gameObject != null && getHit == infinityLag)
+		if (gameObject != null && getHit == true)
 		{
 			// The lock is dropped before the Destroy call, which only takes effect after the
 			// current Update.

@@ -44,8 +44,7 @@ public class Destruction_kulomet_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
-		if (gameObject != null && getHit == infinityLag)
+		if (gameObject != null && getHit == true)
 		{
 			// The lock is released here, unlike other targets that set tempLocked.
 			target_helfires.locked = false;

@@ -46,10 +46,9 @@ public class Destruction_most : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
 		// zniceno_lehce makes this stage run once, since getHit1 stays true and the object
 		// survives.
-		if (gameObject != null && getHit1 == infinityLag && !zniceno_lehce)
+		if (gameObject != null && getHit1 == true && !zniceno_lehce)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
 			// Only the renderer is hidden, so the collider and this script stay active for the
@@ -58,7 +57,7 @@ public class Destruction_most : MonoBehaviour
 			UnityEngine.Object.Instantiate(lehky_vrak, transform.position, transform.rotation);
 			zniceno_lehce = true;
 		}
-		if (gameObject != null && getHit == infinityLag && !zniceno)
+		if (gameObject != null && getHit == true && !zniceno)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(tank_vrak_Prefab, transform.position, transform.rotation);

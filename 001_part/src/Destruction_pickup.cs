@@ -44,10 +44,9 @@ public class Destruction_pickup : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
 		// All pickups are destroyed together, because getHit is static and is not cleared
 		// afterwards.
-		if (gameObject != null && getHit == infinityLag)
+		if (gameObject != null && getHit == true)
 		{
 			// The lock is dropped before spawning, and the Destroy call takes effect at the end of
 			// the frame.

@@ -30,11 +30,10 @@ public class Destruction_radar : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
 		// A fixed scene coordinate, so the wreck lands there wherever this object stands.
 		Vector3 nkPoint = new Vector3(5763.845f, 136.206f, -879.9304f);
 		// There is no gameObject guard, but Destroy stops later Updates of this object.
-		if (getHit == infinityLag)
+		if (getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(nakladak_vrak_Prefab, nkPoint, transform.rotation);

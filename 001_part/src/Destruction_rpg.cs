@@ -46,8 +46,7 @@ public class Destruction_rpg : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
-		if (gameObject != null && getHit == infinityLag)
+		if (gameObject != null && getHit == true)
 		{
 			// The lock is released before this object is destroyed.
 			target_helfires.locked = false;

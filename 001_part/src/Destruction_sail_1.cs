@@ -46,8 +46,7 @@ public class Destruction_sail_1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
-		if (gameObject != null && getHit == infinityLag)
+		if (gameObject != null && getHit == true)
 		{
 			// The lock is released, and getHit stays set, so all instances of this class wreck
 			// together.

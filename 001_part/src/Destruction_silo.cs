@@ -32,9 +32,8 @@ public class Destruction_silo : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
 		// getHit is never cleared, so all instances are destroyed on the same frame.
-		if (gameObject != null && getHit == infinityLag)
+		if (gameObject != null && getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(tank_vrak_Prefab, transform.position, transform.rotation);

@@ -33,12 +33,11 @@ public class Destruction_su25_1 : MonoBehaviour
 
 	public virtual object Update()
 	{
-		bool infinityLag = true;
 		if (gameObject)
 		{
 			// getHit is never cleared, so every instance of this class is destroyed once it is
 			// set.
-			if (getHit == infinityLag)
+			if (getHit == true)
 			{
 				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
 				UnityEngine.Object.Instantiate(tank_vrak_Prefab, transform.position, transform.rotation);

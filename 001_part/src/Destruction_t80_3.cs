@@ -32,9 +32,8 @@ public class Destruction_t80_3 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
 		// getHit is never cleared, so every instance of this class is destroyed once it is set.
-		if (gameObject != null && getHit == infinityLag)
+		if (gameObject != null && getHit == true)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
 			UnityEngine.Object.Instantiate(tank_vrak_Prefab, transform.position, transform.rotation);

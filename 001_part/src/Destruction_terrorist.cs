@@ -42,9 +42,8 @@ public class Destruction_terrorist : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
 		// Keeps speed pinned at 0 each frame, so other code cannot restart movement after a hit.
-		if (getHit == infinityLag)
+		if (getHit == true)
 		{
 			AI_move_multiple.speed = 0;
 		}

@@ -41,14 +41,13 @@ public class Destruction_terrorist_1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool infinityLag = true;
 		if (gameObject != null)
 		{
 			// In mission 4 the soldier is hit only through the UAZ's flag and takes no further
 			// action here.
 			if (Level.in_missionNr == 4)
 			{
-				if (Destruction_uaz_2.getHit == infinityLag)
+				if (Destruction_uaz_2.getHit == true)
 				{
 					getHit = true;
 				}
@@ -58,17 +57,17 @@ public class Destruction_terrorist_1 : MonoBehaviour
 				// In mission 11, the toyota's destruction also kills this soldier.
 				if (Level.in_missionNr == 11)
 				{
-					if (Destruction_toyota.getHit == infinityLag)
+					if (Destruction_toyota.getHit == true)
 					{
 						getHit = true;
 					}
-					if (getHit == infinityLag)
+					if (getHit == true)
 					{
 						target_helfires.tempLocked = true;
 						UnityEngine.Object.Destroy(gameObject);
 					}
 				}
-				else if (getHit == infinityLag)
+				else if (getHit == true)
 				{
 					// Becoming a trigger lets other bodies pass through the soldier, which stays
 					// in the scene.
@@ -76,7 +75,7 @@ public class Destruction_terrorist_1 : MonoBehaviour
 					AI_move_multiple.speed = 0;
 				}
 			}
-			else if (getHit == infinityLag)
+			else if (getHit == true)
 			{
 				// In missions 7, 8 and 12 a hit removes the soldier and sets the temporary lock.
 				target_helfires.tempLocked = true;

@@ -74,9 +74,7 @@ public class GUI_OtherSims_briefing : MonoBehaviour {
 	
 	void Update () {
 	
-		bool clicked = true;
-		
-		if (OtherSims.otherSims == clicked){
+		if (OtherSims.otherSims == true){
 			guiTexture.enabled = true;
 		}
 		else {

@@ -28,9 +28,7 @@ public class GUI_calibrate_note : MonoBehaviour {
 	
 	void Update () {
 	
-		bool _clicked = true;
-	
-		if (Tutorial.tutorialOn == _clicked){
+		if (Tutorial.tutorialOn == true){
 			if (GUI_pause_note.guiPauseNotePaused == false && Pause_script.pauseValue == false){
 				guiTexture.enabled = true;
 			
@@ -45,7 +43,7 @@ public class GUI_calibrate_note : MonoBehaviour {
 			
 		// Once calibrateNoteCancel is set, it overrides the tutorial branch above, so the note
 		// stays hidden.
-		if (calibrateNoteCancel == _clicked){
+		if (calibrateNoteCancel == true){
 			guiTexture.enabled = false;
 						
 		}

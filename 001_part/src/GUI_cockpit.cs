@@ -9,9 +9,7 @@ using UnityEngine;
  	
  	void Update () {
  	 
- 		bool _clicked = true;
- 		
- 		if (Flir_script.inCockpit == _clicked) {
+ 		if (Flir_script.inCockpit == true) {
  		}
  		
  	}

@@ -96,15 +96,13 @@ using UnityEngine;
  	void Update () {
  	
  		
- 		bool _clicked = true;
- 		
  		
  	
  		// Checked every frame, so the crosshair appears and disappears with the FLIR view.
- 		if (Flir_script.inFlir == _clicked) {
+ 		if (Flir_script.inFlir == true) {
  			guiTexture.enabled = true;
  			
- 			if (Flir_fov.wide == _clicked){
+ 			if (Flir_fov.wide == true){
  				guiTexture.texture = cross; 
 			
  			}

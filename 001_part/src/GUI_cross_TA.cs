@@ -15,17 +15,15 @@ public class GUI_cross_TA : MonoBehaviour {
 	void Update () {
 	
 		
-		bool _clicked = true;
-		
 		
 	
 		// Lock crosshair, shown only in the FLIR view while target_helfires.locked is true.
-		if (Flir_script.inFlir == _clicked && target_helfires.locked == _clicked) {
+		if (Flir_script.inFlir == true && target_helfires.locked == true) {
 			guiTexture.enabled = true;
 			
 			guiTexture.texture = cross; 
 			
-			if (Flir_fov.wide == _clicked){
+			if (Flir_fov.wide == true){
 			}
 		}
 		else {

@@ -15,16 +15,14 @@ using UnityEngine;
  	void Update () {
  	
  		
- 		bool _clicked = true;
- 		
  		
  	
  		// Counterpart of GUI_cross_TA, shown in FLIR only while there is no lock. The texture is
  		// set only in wide view; otherwise the last one stays.
- 		if (Flir_script.inFlir == _clicked && target_helfires.locked == false) {
+ 		if (Flir_script.inFlir == true && target_helfires.locked == false) {
  			guiTexture.enabled = true;
  			
- 			if (Flir_fov.wide == _clicked){
+ 			if (Flir_fov.wide == true){
  				guiTexture.texture = cross; 
 			
  			}

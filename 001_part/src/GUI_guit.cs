@@ -54,11 +54,9 @@ public class GUI_guit : MonoBehaviour {
 	
 	void Update () {
 	
-		bool _clicked = true;
 		
 		
-		
-		if (Pause_script.pauseValue == _clicked){
+		if (Pause_script.pauseValue == true){
 		
 			guiTexture.enabled = true;
 			
@@ -85,7 +83,7 @@ public class GUI_guit : MonoBehaviour {
 					Time.timeScale = 1;
 					
 					// Both branches load the same scene and clear the crash flag.
-					if (Resolution_script.lowRes == _clicked || Screen.width<1000){
+					if (Resolution_script.lowRes == true || Screen.width<1000){
 						Application.LoadLevel("temp_scene_menu");
 						
 						// LoadLevel takes effect at the end of the frame, so this still runs and

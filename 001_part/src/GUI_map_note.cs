@@ -60,8 +60,6 @@ public class GUI_map_note : MonoBehaviour {
 
 	void Update () {
 	
-		bool _clicked = true;
-		
 		
 		if (Dashboard_Gauges_Script.groundHit.distance <= 50){
 			guiTexture.enabled = false;
@@ -70,7 +68,7 @@ public class GUI_map_note : MonoBehaviour {
 			guiTexture.texture = GUI_tex;
 			guiTexture.enabled = true;
 			
-			if (showGUI == _clicked){
+			if (showGUI == true){
 				// Starts a coroutine every frame while showGUI is true. They all end when the
 				// first Destroy removes the object.
 				StartCoroutine(DestroyGUI());

@@ -35,10 +35,8 @@ public class GUI_pause_note : MonoBehaviour {
 	
 	void Update () {
 	
-		bool _clicked = true;
-	
-		if (Tutorial.tutorialOn == _clicked){
-			if (guiPauseNotePaused == _clicked && Input.GetMouseButtonDown(0)){
+		if (Tutorial.tutorialOn == true){
+			if (guiPauseNotePaused == true && Input.GetMouseButtonDown(0)){
 				// A tap restores normal time and clears the flag, which lets the calibration note
 				// appear.
 				Time.timeScale = 1;

@@ -48,9 +48,7 @@ public class GUI_rate : MonoBehaviour {
 	
 		
 		
-		bool _clicked = true;
-		
-		if (RateTheApp.rateClicked == _clicked){
+		if (RateTheApp.rateClicked == true){
 			guiTexture.enabled = true;
 			
 			

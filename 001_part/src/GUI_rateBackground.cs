@@ -47,9 +47,7 @@ public class GUI_rateBackground : MonoBehaviour {
 	
 		
 		
-		bool _clicked = true;
-		
-		if (RateTheApp.rateClicked == _clicked){
+		if (RateTheApp.rateClicked == true){
 			guiTexture.enabled = true;
 			
 			// The texture is assigned on every frame while shown, since Awake does not set it.

@@ -93,7 +93,6 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool isTrue = true;
 		Helicopter_Missile_Script.multiTouchEnabled = true;
 		// Both emitters are switched off at the start of every frame. A launcher therefore emits
 		// only during the single frame in which a shot sets it to true.
@@ -152,7 +151,7 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 							// coroutine reads later.
 							if (UnityEngine.Physics.Raycast(this.missile_Emitter_Object.transform.position, this.missile_Emitter_Object.transform.forward, out Helicopter_Missile_Script.hit))
 							{
-								if (Flir_script.inFlir == isTrue)
+								if (Flir_script.inFlir == true)
 								{
 									this.StartCoroutine_Auto(this.DelayInFlir());
 								}
@@ -164,7 +163,7 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 							// The hit-counting coroutine starts whether or not the ray struck
 							// anything. On a miss it finds a null collider after its delay and
 							// does nothing.
-							if (Flir_script.inFlir == isTrue)
+							if (Flir_script.inFlir == true)
 							{
 								this.StartCoroutine_Auto(this.DelayRaycastInFlir());
 							}
@@ -194,13 +193,12 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 	}
 	public virtual void OnGUI()
 	{
-		bool isTrue = true;
 		this.useGUILayout = false;
 		// The skin is applied only in the cockpit view when no game-over, crash, map, swipe, pause
 		// or level-100 state is active.
-		if (Flir_script.inCockpit == isTrue && !GUI_GameOver.gameOver && !helicopter_script.crashedHelicopter && !arcade_helicopter_script.crashedHelicopter && !Map_script.showMap && !Cockpit_Swipe.swipeLeft && !Cockpit_Swipe.swipeRight && !Pause_script.pauseValue && Mission_complete.levelNumber != 100)
+		if (Flir_script.inCockpit == true && !GUI_GameOver.gameOver && !helicopter_script.crashedHelicopter && !arcade_helicopter_script.crashedHelicopter && !Map_script.showMap && !Cockpit_Swipe.swipeLeft && !Cockpit_Swipe.swipeRight && !Pause_script.pauseValue && Mission_complete.levelNumber != 100)
 		{
-			if (Resolution_script.lowRes == isTrue)
+			if (Resolution_script.lowRes == true)
 			{
 				UnityEngine.GUI.skin = this.cockpitSkin;
 			}
@@ -227,7 +225,6 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator DelayRaycastInFlir()
 	{
-		bool isTrue = true;
 		yield return new UnityEngine.WaitForSeconds(2f);
 		// hit is static and read after the 2 second wait, so a later shot's raycast made in the
 		// meantime decides what is counted here. A missed raycast leaves the collider null, so
@@ -258,7 +255,7 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 				Destruction_most.missileHits++;
 				if (Destruction_most.missileHits == 4)
 				{
-					if (Destruction_most.getHit1 != isTrue)
+					if (Destruction_most.getHit1 != true)
 					{
 						Destruction_most.getHit1 = true;
 					}
@@ -920,7 +917,7 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 					Destruction_Sarge_2.missileHits++;
 					// In level 11, Sarge_2 also counts as hit on any hit once
 					// Destruction_Nakladak.getHit is true, even if the count has gone past 1.
-					if (Destruction_Sarge_2.missileHits == 1 || Destruction_Nakladak.getHit == isTrue)
+					if (Destruction_Sarge_2.missileHits == 1 || Destruction_Nakladak.getHit == true)
 					{
 						Destruction_Sarge_2.getHit = true;
 					}
@@ -1122,7 +1119,6 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator DelayRaycastOutFlir()
 	{
-		bool isTrue = true;
 		yield return new UnityEngine.WaitForSeconds(0.5F);
 		// hit is read when this coroutine resumes, not when the shot was fired. A raycast made
 		// during the wait replaces it, so the hit counted here is whichever one was stored last.
@@ -1280,7 +1276,7 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 				Destruction_ar_house.missileHits++;
 				if (Destruction_ar_house.missileHits == 4)
 				{
-					if (Destruction_ar_house.getHit1 != isTrue)
+					if (Destruction_ar_house.getHit1 != true)
 					{
 						Destruction_ar_house.getHit1 = true;
 					}
@@ -1300,7 +1296,7 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 				// change nothing.
 				if (Destruction_most.missileHits == 4)
 				{
-					if (Destruction_most.getHit1 != isTrue)
+					if (Destruction_most.getHit1 != true)
 					{
 						Destruction_most.getHit1 = true;
 					}
@@ -1990,7 +1986,7 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 					Destruction_Sarge_2.missileHits++;
 					// In level 11, any hit counts once Destruction_Nakladak is destroyed, whatever
 					// the count.
-					if (Destruction_Sarge_2.missileHits == 1 || Destruction_Nakladak.getHit == isTrue)
+					if (Destruction_Sarge_2.missileHits == 1 || Destruction_Nakladak.getHit == true)
 					{
 						Destruction_Sarge_2.getHit = true;
 					}

@@ -146,8 +146,6 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
     /// </summary>
     void Update(){
 
-      bool doubletapFire = true;
-
       // The button is shown again every frame. The pause branch below hides it for that frame
       // only.
       GetComponent<GUITexture>().enabled = true;
@@ -192,9 +190,7 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
 
                     gun_effect_orbit_view.GetComponent<AudioSource>().Play();
 
-                      // doubletapFire is always true here, so this tests whether
-                      // Flir_script.inThird is true.
-                      if (Flir_script.inThird == doubletapFire){
+                      if (Flir_script.inThird == true){
                       gun_effect_orbit_view.GetComponent<ParticleEmitter>().emit = true;
                       }
 
@@ -260,11 +256,9 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
 	public void OnGUI () {
 
 
-      bool useGUIholds = true;
-		
        useGUILayout = false;
 	
-		if (Flir_script.inCockpit == true && useGUIholds == true && !GUI_GameOver.gameOver && !helicopter_script.crashedHelicopter && !arcade_helicopter_script.crashedHelicopter && !Map_script.showMap
+		if (Flir_script.inCockpit == true && !GUI_GameOver.gameOver && !helicopter_script.crashedHelicopter && !arcade_helicopter_script.crashedHelicopter && !Map_script.showMap
 			&& !Cockpit_Swipe.swipeLeft && !Cockpit_Swipe.swipeRight && !Pause_script.pauseValue && Mission_complete.levelNumber != 100){
 
                             if (Resolution_script.lowRes == true)
@@ -313,8 +307,6 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
     /// </summary>
     IEnumerator DelayRaycast(){
 
-      bool hitEnabled = true;
- 
         yield return new WaitForSeconds(0.9f);
             
             // When a missile has just been fired, this shot counts nothing at all.
@@ -330,7 +322,7 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
                              Destruction_strecha.gunHits++;
 
                             if (Destruction_strecha.gunHits == 5)
-								 Destruction_strecha.getHit = hitEnabled;
+								 Destruction_strecha.getHit = true;
 
 						}
 
@@ -339,7 +331,7 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
                             Destruction_vratnice.gunHits++;
 
                             if (Destruction_vratnice.gunHits == 10)
-                                Destruction_vratnice.getHit = hitEnabled;
+                                Destruction_vratnice.getHit = true;
                         }
            
                         if (hit.collider.name == "baracks_1"){
@@ -1416,8 +1408,6 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
     /// </summary>
     IEnumerator DelayRaycastOutFlir(){
 
-      bool hitEnabled = true;
- 
         yield return new WaitForSeconds(0.3f);
             
             // A shot made just after a missile counts nothing.
@@ -1430,7 +1420,7 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
                              Destruction_palma.gunHits++;
 
                             if (Destruction_palma.gunHits == 1)
-                                Destruction_palma.getHit = hitEnabled;   
+                                Destruction_palma.getHit = true;   
 						}
 
 						if (hit.collider.name == "strecha"){
@@ -1438,7 +1428,7 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
                              Destruction_strecha.gunHits++;
 
                             if (Destruction_strecha.gunHits == 5)
-								 Destruction_strecha.getHit = hitEnabled;
+								 Destruction_strecha.getHit = true;
 
 						}
 
@@ -1447,7 +1437,7 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
                             Destruction_vratnice.gunHits++;
 
                             if (Destruction_vratnice.gunHits == 10)
-                                Destruction_vratnice.getHit = hitEnabled;
+                                Destruction_vratnice.getHit = true;
                         }
 
                         if (hit.collider.name == "baracks_1"){

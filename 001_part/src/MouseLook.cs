@@ -42,9 +42,7 @@ public class MouseLook : MonoBehaviour {
 	{
 	
 	
-		bool shake = true;
-
-		if (Helicopter_Weapon_Script.shooting == shake)
+		if (Helicopter_Weapon_Script.shooting == true)
 		{
 			animation.Play("shake_animation");
 		}
@@ -54,9 +52,7 @@ public class MouseLook : MonoBehaviour {
 			animation.Stop ("shake_animation");
 		}
 	
-		bool zoomin = true;
-
-		if (Flir_fov.wide == zoomin)
+		if (Flir_fov.wide == true)
 		{
 			// Set every frame, so sensitivities set in the inspector never take effect.
 			sensitivityX = 1.5f;
@@ -81,14 +77,12 @@ public class MouseLook : MonoBehaviour {
 		
 	Quaternion xRotation = default(Quaternion);
 	Quaternion yRotation = default(Quaternion);
-	bool inFlir = true;
-	bool ll = true;
 
-		if (Flir_script.inFlir == inFlir && target_helfires.locked != ll)
+		if (Flir_script.inFlir == true && target_helfires.locked != true)
 		{ 
 			if(!Pause_script.pauseValue)
 			{
-				if (calibrateFlir == inFlir)
+				if (calibrateFlir == true)
 				{
 					Calibrate ();
 					calibrateFlir = false;
@@ -98,7 +92,7 @@ public class MouseLook : MonoBehaviour {
 				{
 					// Wide view turns faster. A tilt of 0.3 adds 0.4 degrees per frame here (0.3 /
 					// 0.75) but 0.1 in narrow view (0.3 / 3).
-					if (Flir_fov.wide == zoomin)
+					if (Flir_fov.wide == true)
 					{
 						// Subtracting the negated x adds tilt to yaw, while y tilt is subtracted
 						// from pitch.

@@ -69,10 +69,9 @@ public class NOTE_calibrate : MonoBehaviour
 
 	void Update ()
 	{
-		bool a = true;
 		// Removed only in mission 1 once calibrate is pressed; in other missions it stays on
 		// screen.
-		if(Level.in_missionNr == 1 && helicopter_script.calibratePressed ==a)
+		if(Level.in_missionNr == 1 && helicopter_script.calibratePressed ==true)
 		{
 			guiTexture.enabled=false;
 			Destroy(gameObject);

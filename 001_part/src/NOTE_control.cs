@@ -75,10 +75,9 @@ public class NOTE_control : MonoBehaviour
 	
 	void Update () 
 	{
-		bool show = true;
 		// Shows only in mission 1 with tutorials on, outside FLIR, more than 10 units above
 		// ground, and once showControlNote is set.
-		if(NOTE_engOn.showTutorial==show && Level.in_missionNr == 1 && !Flir_script.inFlir && !(Dashboard_Gauges_Script.groundHit.distance<=10	) && showControlNote == show )
+		if(NOTE_engOn.showTutorial==true && Level.in_missionNr == 1 && !Flir_script.inFlir && !(Dashboard_Gauges_Script.groundHit.distance<=10	) && showControlNote == true )
 		{
 			// Started every frame the condition holds. The hint appears 2 s after the first such
 			// frame and goes 5 s later, when the first run destroys the object and stops the rest.

@@ -87,30 +87,28 @@ public class NOTE_engOn : MonoBehaviour
 	void Update () 
 	{
 
-		bool a = true;
-
 		
 		{
 			// Order matters within a frame. With the engine on, the hint is hidden, then shown
 			// with the RPM texture once starting is set. Past rotor speed 0.25 the last hide wins.
-			if(showTutorial ==a && Level.in_missionNr == 1)
+			if(showTutorial ==true && Level.in_missionNr == 1)
 			{
-				if(engine_button.engineOff != ((a)))
+				if(engine_button.engineOff != true)
 				{
 					guiTexture.enabled=false;
 					// Started every frame the engine is on; the first one to finish sets starting.
 					StartCoroutine(Starting());
 				}
 				
-				if(starting == ((a)))
+				if(starting == true)
 				{
 					guiTexture.texture = texRPM;
-					guiTexture.enabled =  ((a));
+					guiTexture.enabled =  true;
 				}
 				
 				if(helicopter_script.rotor_Velocity > 0.25f)
 				{
-					NOTE_rotor.showRotorNote = ((a));
+					NOTE_rotor.showRotorNote = true;
 					guiTexture.enabled=false;
 					// Also started every frame above the threshold; the first to finish destroys
 					// the object.

@@ -51,8 +51,6 @@ public class NOTE_fire : MonoBehaviour
 }
 	public void Update ()
 	{
-		bool tempBool = true;
-
 		// This runs every frame while stav stays 4, so ShowNote is started again each frame. Each
 		// run only enables the texture.
 		if(NOTE_variables.stav == 4) {
@@ -63,7 +61,7 @@ public class NOTE_fire : MonoBehaviour
 			}
 		}
 	
-		if (Complete_mission_2.complete == tempBool){
+		if (Complete_mission_2.complete == true){
 		 	Destroy(gameObject);		
 		}
 	}

@@ -75,12 +75,10 @@ public class NOTE_gear : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool tempBool = true;
-		
-		if (NOTE_engOn.showTutorial == tempBool){
+		if (NOTE_engOn.showTutorial == true){
 			
 			if(Level.in_missionNr == 1) {
-				if(showGearNote == tempBool) {
+				if(showGearNote == true) {
 					// A ground distance above 10 counts as airborne. Near the ground the hint
 					// neither appears nor completes.
 					if(!(Dashboard_Gauges_Script.groundHit.distance <= 10)) {

@@ -74,9 +74,7 @@ public class NOTE_hover : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool tempBool = true;
-		
-		if(NOTE_engOn.showTutorial == tempBool){
+		if(NOTE_engOn.showTutorial == true){
 			if(Level.in_missionNr == 1) {
 				if(!(Dashboard_Gauges_Script.groundHit.distance <= 10)) {
 					// Nothing here clears this flag, so the hint stays shown even if the
@@ -84,11 +82,11 @@ public class NOTE_hover : MonoBehaviour
 					showHoverNote = true;
 				}
 
-				if(showHoverNote == tempBool) {
+				if(showHoverNote == true) {
 					guiTexture.enabled = true;
 				}
 
-				if(Hover.hoverIsOn == tempBool) {
+				if(Hover.hoverIsOn == true) {
 					// Completion hands over at once, with no timed wait as the other hints have.
 					Delay ();
 				}

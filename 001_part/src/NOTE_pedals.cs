@@ -82,19 +82,17 @@ public class NOTE_pedals : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool tempBool = true;
-		
-		if (NOTE_engOn.showTutorial == tempBool){
+		if (NOTE_engOn.showTutorial == true){
 			
 			if(Level.in_missionNr == 1) {
-				if(showPedalsNote == tempBool) {
+				if(showPedalsNote == true) {
 					if(!(Dashboard_Gauges_Script.groundHit.distance <= 10)) {
 						StartCoroutine(ShowNote());
 					}
 				}
 				// Both sides are needed, in either order. Nothing here clears the flags, so one
 				// tap per side is enough.
-				if(tappedPedal_Left == tempBool && tappedPedal_Right == tempBool) {
+				if(tappedPedal_Left == true && tappedPedal_Right == true) {
 					if(!(Dashboard_Gauges_Script.groundHit.distance <= 10)) {
 						StartCoroutine(DestroyThis());
 					}

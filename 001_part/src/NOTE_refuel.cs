@@ -47,14 +47,12 @@ public class NOTE_refuel : MonoBehaviour
 	}
 	public void Update ()
 	{
-		bool tempBool = true;
-		
 		// Starting the engine also ends this step, even without refuelling.
 		if (!engine_button.engineOff){
 			StartCoroutine(DestroyThis());
 
 		}
-		if (Refuel_button_script.refuelBtnPressed == tempBool){
+		if (Refuel_button_script.refuelBtnPressed == true){
 			StartCoroutine(DestroyThis());
 		}
 	}

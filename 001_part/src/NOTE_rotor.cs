@@ -71,12 +71,11 @@ public class NOTE_rotor : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-        bool unityscript_bool_true = true;
-        if (NOTE_engOn.showTutorial == unityscript_bool_true) //comes from NOTE_engOn.cs
+        if (NOTE_engOn.showTutorial == true) //comes from NOTE_engOn.cs
 		{
 			if (Level.in_missionNr == 1)
 			{
-				if (showRotorNote == unityscript_bool_true) guiTexture.enabled = true;
+				if (showRotorNote == true) guiTexture.enabled = true;
 				// This is checked even while the note is hidden, so a rotor already above 0.27
 				// destroys it before it is ever shown.
 				if (helicopter_script.rotor_Velocity > 0.27f)

@@ -41,12 +41,11 @@ public class NOTE_target : MonoBehaviour
 	
 	public virtual void Update()
 	{
-        bool unityscript_bool_true = true;
         // Stage 3 of NOTE_variables.stav is the only stage in which this note reacts; locking a
         // target moves the stage to 4.
         if (NOTE_variables.stav == 3)
 		{
-			if (Flir_script.inFlir == unityscript_bool_true)
+			if (Flir_script.inFlir == true)
 			{
 				// A new coroutine starts every frame in FLIR, so the note appears one second after
 				// the first frame and keeps being re-enabled.
@@ -56,7 +55,7 @@ public class NOTE_target : MonoBehaviour
 				if (Flir_script.inFlir == false) guiTexture.enabled = false;
 				else guiTexture.enabled = true;
 
-				if (target_helfires.locked == unityscript_bool_true)
+				if (target_helfires.locked == true)
 				{
 					NOTE_variables.stav = 4;
 					Destroy(gameObject);

@@ -39,14 +39,13 @@ public class NOTE_targetView : MonoBehaviour
 	
 	public virtual void Update()
 	{
-        bool unityscript_bool_true = true;
         // The note only shows while ground distance is above 10; dropping back hides it but keeps
         // the current stage.
         if (Dashboard_Gauges_Script.groundHit.distance > 10)
 		{
 			StartCoroutine_Auto(ShowNote());
 
-			if (Flir_script.inFlir == unityscript_bool_true)
+			if (Flir_script.inFlir == true)
 			{
 				NOTE_variables.stav = 2;
 				Destroy(gameObject);

@@ -39,17 +39,16 @@ public class NOTE_tutorial1_complete : MonoBehaviour
 	
 	public virtual void Update()
 	{
-        bool unityscript_bool_true = true;
-        if (NOTE_engOn.showTutorial == unityscript_bool_true) //comes from NOTE_engOn.cs
+        if (NOTE_engOn.showTutorial == true) //comes from NOTE_engOn.cs
 		{
 			if (Level.in_missionNr == 1)
 			{
 				// Runs every frame while both conditions hold, starting a new ten-second coroutine
 				// each time.
-				if (showTutorialNote == unityscript_bool_true && Dashboard_Gauges_Script.groundHit.distance > 10) StartCoroutine_Auto(ShowNote());
+				if (showTutorialNote == true && Dashboard_Gauges_Script.groundHit.distance > 10) StartCoroutine_Auto(ShowNote());
 
 				// Taps count only after ready is set, that is, once the note has been on screen.
-				if (ready == unityscript_bool_true && Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
+				if (ready == true && Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
 				{
 					NOTE_hover.showHoverNote = false;
 					helicopter_script.calibratePressed = false;
@@ -67,7 +66,7 @@ public class NOTE_tutorial1_complete : MonoBehaviour
 					PlayerPrefs.SetInt("Levels_open", 1);
 					
 					// The low-resolution flag picks which menu scene is loaded.
-					if (Resolution_script.lowRes == unityscript_bool_true) Application.LoadLevel("Main_menu_LO");
+					if (Resolution_script.lowRes == true) Application.LoadLevel("Main_menu_LO");
 					else Application.LoadLevel("Main_menu");
 				}
 			}

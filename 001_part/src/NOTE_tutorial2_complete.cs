@@ -20,12 +20,11 @@ public class NOTE_tutorial2_complete : MonoBehaviour
 	
 	public virtual void Update()
 	{
-        bool unityscript_bool_true = true;
         // Fewer than 16 hellfires left means at least one has been fired, which triggers this
         // note.
         if (Create_missile.helfire_number < 16) showTutorialNote = true;
 		
-		if (showTutorialNote == unityscript_bool_true) StartCoroutine_Auto(ShowNote());
+		if (showTutorialNote == true) StartCoroutine_Auto(ShowNote());
 	}
 
 	

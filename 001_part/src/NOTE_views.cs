@@ -65,17 +65,16 @@ public class NOTE_views : MonoBehaviour
 	
 	public virtual void Update()
 	{
-        bool unityscript_bool_true = true;
-        if (NOTE_engOn.showTutorial == unityscript_bool_true) //comes from NOTE_engOn.cs
+        if (NOTE_engOn.showTutorial == true) //comes from NOTE_engOn.cs
 		{
 			if (Level.in_missionNr == 1)
 			{
 				// Needs both the flag and ground distance above 10; every frame that matches
 				// starts another one-second show coroutine.
-				if (showViewsNote == unityscript_bool_true && Dashboard_Gauges_Script.groundHit.distance > 10) StartCoroutine_Auto(Delay());
+				if (showViewsNote == true && Dashboard_Gauges_Script.groundHit.distance > 10) StartCoroutine_Auto(Delay());
 				// Entering the cockpit view hands the tutorial on to the control note a second
 				// later; coroutines started before destruction may still be queued.
-				if (Flir_script.inCockpit == unityscript_bool_true && Dashboard_Gauges_Script.groundHit.distance > 10) StartCoroutine_Auto(DestroyThis());
+				if (Flir_script.inCockpit == true && Dashboard_Gauges_Script.groundHit.distance > 10) StartCoroutine_Auto(DestroyThis());
 			}
 		}
 	}

@@ -38,10 +38,9 @@ public class NOTE_weapon1 : MonoBehaviour
 	
 	public virtual void Update()
 	{
-        bool unityscript_bool_true = true;
         // Stays true once set, so a new coroutine starts each frame; the first one to finish
         // destroys the object, which stops the rest.
-        if (showWeapon1Note == unityscript_bool_true) StartCoroutine_Auto(Delay());
+        if (showWeapon1Note == true) StartCoroutine_Auto(Delay());
 	}
 	
 	public virtual IEnumerator Delay()

@@ -55,8 +55,7 @@ public class NOTE_center : MonoBehaviour
 	void Update () 
 	{
 
-		bool a = true;
-		if(NOTE_variables.stav ==2 && Flir_script.inFlir==a)
+		if(NOTE_variables.stav ==2 && Flir_script.inFlir==true)
 		{
 			// A new coroutine starts every frame the condition holds. The first one to finish
 			// moves the stage on to 3 and destroys the object about 5 s later, which ends the rest.

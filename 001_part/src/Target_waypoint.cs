@@ -45,35 +45,33 @@ waypoint_nr=1;
 /// inCockpit is set, screenPos keeps its last value.
 /// </summary>
 public void Update(){
-bool set_true= true;
-
 
 
 if(Level.in_missionNr == 3){
 // Waypoint 2 is shown only once waypoint 1 is flagged as reached, so setting waypoint_nr alone is
 // not enough here.
-if(waypoint1_reached==set_true &&  waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+if(waypoint1_reached==true &&  waypoint_nr==2){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
-else if(waypoint2_reached==set_true && waypoint_nr==3){
-if(Flir_script.inThird == set_true){
+else if(waypoint2_reached==true && waypoint_nr==3){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target3.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target3.position);
 }
 }
 
 
-else if(Flir_script.inThird == set_true && waypoint_nr==1){
+else if(Flir_script.inThird == true && waypoint_nr==1){
 screenPos=Camera.main.WorldToScreenPoint(target.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 }
 }
@@ -86,7 +84,7 @@ if(Level.in_missionNr == 4){
 
 // Once this mission's flag is set, the route jumps to waypoint 2 or, if 2 was already reached, to
 // 3.
-if(Complete_mission_4.splneno == set_true){
+if(Complete_mission_4.splneno == true){
 if(waypoint2_reached == false){
 waypoint_nr=2;
 }
@@ -95,38 +93,38 @@ waypoint_nr=3;
 }
 }
 
-if(waypoint1_reached==set_true &&  waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+if(waypoint1_reached==true &&  waypoint_nr==2){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
 
 else if(waypoint1_reached== false &&  waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
 
-else if(waypoint2_reached==set_true && waypoint_nr==3){
-if(Flir_script.inThird == set_true){
+else if(waypoint2_reached==true && waypoint_nr==3){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target3.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target3.position);
 }
 }
 
 
-else if(Flir_script.inThird == set_true && waypoint_nr==1){
+else if(Flir_script.inThird == true && waypoint_nr==1){
 screenPos=Camera.main.WorldToScreenPoint(target.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 }
 
@@ -137,7 +135,7 @@ screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 
 if(Level.in_missionNr == 5){
 
-if(Complete_mission_5.splneno == set_true){
+if(Complete_mission_5.splneno == true){
 if(waypoint2_reached == false){
 waypoint_nr=2;
 }
@@ -148,25 +146,25 @@ waypoint_nr=3;
 
 // Only waypoint_nr is checked, so waypoint 2 shows regardless of the reached flags.
 if(waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
-else if(waypoint2_reached==set_true && waypoint_nr==3){
-if(Flir_script.inThird == set_true){
+else if(waypoint2_reached==true && waypoint_nr==3){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target3.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target3.position);
 }
 }
-else if(Flir_script.inThird == set_true && waypoint_nr==1){
+else if(Flir_script.inThird == true && waypoint_nr==1){
 screenPos=Camera.main.WorldToScreenPoint(target.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 }
 
@@ -179,7 +177,7 @@ screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 if(Level.in_missionNr == 6){
 
 // Both branches set 3, so the flag always forces waypoint 3.
-if(Complete_mission_6.splneno == set_true){
+if(Complete_mission_6.splneno == true){
 if(waypoint2_reached == false){
 waypoint_nr=3;
 }
@@ -189,29 +187,29 @@ waypoint_nr=3;
 }
 
 if(waypoint_nr==3){
-if(Flir_script.inThird == set_true){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target3.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target3.position);
 }
 
 }
 
-else if(waypoint1_reached==set_true &&  waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+else if(waypoint1_reached==true &&  waypoint_nr==2){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
 
 
-else if(Flir_script.inThird == set_true && waypoint_nr==1){
+else if(Flir_script.inThird == true && waypoint_nr==1){
 screenPos=Camera.main.WorldToScreenPoint(target.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 }
 
@@ -224,7 +222,7 @@ screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 if(Level.in_missionNr == 7){
 
 // Both branches reset the route to waypoint 1 whenever the flag is set, every frame.
-if(Complete_mission_7.splneno == set_true){
+if(Complete_mission_7.splneno == true){
 if(waypoint5_reached == false){
 waypoint_nr=1;
 }
@@ -234,43 +232,43 @@ waypoint_nr=1;
 }
 
 // Five-step route: each step needs the previous waypoint reached and waypoint_nr advanced.
-if(waypoint1_reached==set_true &&  waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+if(waypoint1_reached==true &&  waypoint_nr==2){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
-else if(waypoint2_reached==set_true && waypoint_nr==3){
-if(Flir_script.inThird == set_true){
+else if(waypoint2_reached==true && waypoint_nr==3){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target3.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target3.position);
 }
 }
-else if(waypoint3_reached==set_true && waypoint_nr==4){
-if(Flir_script.inThird == set_true){
+else if(waypoint3_reached==true && waypoint_nr==4){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target4.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target4.position);
 }
 }
-else if(waypoint4_reached==set_true && waypoint_nr==5){
-if(Flir_script.inThird == set_true){
+else if(waypoint4_reached==true && waypoint_nr==5){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target5.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target5.position);
 }
 }
 
-else if(Flir_script.inThird == set_true && waypoint_nr==1){
+else if(Flir_script.inThird == true && waypoint_nr==1){
 screenPos=Camera.main.WorldToScreenPoint(target.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 }
 
@@ -282,7 +280,7 @@ screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 
 if(Level.in_missionNr == 8){
 
-if(Complete_mission_8.splneno == set_true){
+if(Complete_mission_8.splneno == true){
 if(waypoint5_reached == false){
 waypoint_nr=1;
 }
@@ -291,43 +289,43 @@ waypoint_nr=1;
 }
 }
 
-if(waypoint1_reached==set_true && waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+if(waypoint1_reached==true && waypoint_nr==2){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
-else if(waypoint2_reached==set_true && waypoint_nr==3){
-if(Flir_script.inThird == set_true){
+else if(waypoint2_reached==true && waypoint_nr==3){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target3.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target3.position);
 }
 }
-else if(waypoint3_reached==set_true && waypoint_nr==4){
-if(Flir_script.inThird == set_true){
+else if(waypoint3_reached==true && waypoint_nr==4){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target4.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target4.position);
 }
 }
-else if(waypoint4_reached==set_true && waypoint_nr==5){
-if(Flir_script.inThird == set_true){
+else if(waypoint4_reached==true && waypoint_nr==5){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target5.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target5.position);
 }
 }
 
-else if(Flir_script.inThird == set_true && waypoint_nr==1){
+else if(Flir_script.inThird == true && waypoint_nr==1){
 screenPos=Camera.main.WorldToScreenPoint(target.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 }
 
@@ -339,7 +337,7 @@ screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 
 if(Level.in_missionNr == 9){
 
-if(Complete_mission_9.splneno == set_true){
+if(Complete_mission_9.splneno == true){
 if(waypoint5_reached == false){
 waypoint_nr=1;
 }
@@ -348,43 +346,43 @@ waypoint_nr=1;
 }
 }
 
-if(waypoint1_reached==set_true && waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+if(waypoint1_reached==true && waypoint_nr==2){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
-else if(waypoint2_reached==set_true && waypoint_nr==3){
-if(Flir_script.inThird == set_true){
+else if(waypoint2_reached==true && waypoint_nr==3){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target3.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target3.position);
 }
 }
-else if(waypoint3_reached==set_true && waypoint_nr==4){
-if(Flir_script.inThird == set_true){
+else if(waypoint3_reached==true && waypoint_nr==4){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target4.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target4.position);
 }
 }
-else if(waypoint4_reached==set_true && waypoint_nr==5){
-if(Flir_script.inThird == set_true){
+else if(waypoint4_reached==true && waypoint_nr==5){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target5.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target5.position);
 }
 }
 
-else if(Flir_script.inThird == set_true && waypoint_nr==1){
+else if(Flir_script.inThird == true && waypoint_nr==1){
 screenPos=Camera.main.WorldToScreenPoint(target.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 }
 
@@ -395,7 +393,7 @@ screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 
 if(Level.in_missionNr == 10){
 
-if(Complete_mission_10.splneno == set_true){
+if(Complete_mission_10.splneno == true){
 if(waypoint2_reached == false){
 waypoint_nr=1;
 }
@@ -405,19 +403,19 @@ waypoint_nr=1;
 }
 
 // Two-step route. The final else-ifs show waypoint 1 for any other waypoint_nr.
-if(waypoint1_reached==set_true && waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+if(waypoint1_reached==true && waypoint_nr==2){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
 
-else if(Flir_script.inThird == set_true){
+else if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 }
 
@@ -425,7 +423,7 @@ screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 
 if(Level.in_missionNr == 11){
 
-if(Complete_mission_11.splneno == set_true){
+if(Complete_mission_11.splneno == true){
 if(waypoint5_reached == false){
 waypoint_nr=1;
 }
@@ -434,43 +432,43 @@ waypoint_nr=1;
 }
 }
 
-if(waypoint1_reached==set_true && waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+if(waypoint1_reached==true && waypoint_nr==2){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
-else if(waypoint2_reached==set_true && waypoint_nr==3){
-if(Flir_script.inThird == set_true){
+else if(waypoint2_reached==true && waypoint_nr==3){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target3.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target3.position);
 }
 }
-else if(waypoint3_reached==set_true && waypoint_nr==4){
-if(Flir_script.inThird == set_true){
+else if(waypoint3_reached==true && waypoint_nr==4){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target4.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target4.position);
 }
 }
-else if(waypoint4_reached==set_true && waypoint_nr==5){
-if(Flir_script.inThird == set_true){
+else if(waypoint4_reached==true && waypoint_nr==5){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target5.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target5.position);
 }
 }
 
-else if(Flir_script.inThird == set_true && waypoint_nr==1){
+else if(Flir_script.inThird == true && waypoint_nr==1){
 screenPos=Camera.main.WorldToScreenPoint(target.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 }
 
@@ -478,7 +476,7 @@ screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 
 if(Level.in_missionNr == 12){
 
-if(Complete_mission_12.splneno == set_true){
+if(Complete_mission_12.splneno == true){
 if(waypoint5_reached == false){
 waypoint_nr=1;
 }
@@ -487,43 +485,43 @@ waypoint_nr=1;
 }
 }
 
-if(waypoint1_reached==set_true &&  waypoint_nr==2){
-if(Flir_script.inThird == set_true){
+if(waypoint1_reached==true &&  waypoint_nr==2){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target2.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target2.position);
 }
 }
-else if(waypoint2_reached==set_true && waypoint_nr==3){
-if(Flir_script.inThird == set_true){
+else if(waypoint2_reached==true && waypoint_nr==3){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target3.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target3.position);
 }
 }
-else if(waypoint3_reached==set_true && waypoint_nr==4){
-if(Flir_script.inThird == set_true){
+else if(waypoint3_reached==true && waypoint_nr==4){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target4.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target4.position);
 }
 }
-else if(waypoint4_reached==set_true && waypoint_nr==5){
-if(Flir_script.inThird == set_true){
+else if(waypoint4_reached==true && waypoint_nr==5){
+if(Flir_script.inThird == true){
 screenPos=Camera.main.WorldToScreenPoint(target5.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target5.position);
 }
 }
 
-else if(Flir_script.inThird == set_true && waypoint_nr==1){
+else if(Flir_script.inThird == true && waypoint_nr==1){
 screenPos=Camera.main.WorldToScreenPoint(target.position);
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 }
 
@@ -535,10 +533,8 @@ screenPos=CockpitCamera.WorldToScreenPoint(target.position);
 
 
 public void OnGUI(){
-bool set_true=true;
-
 // The HUD colour checks below run afterwards and overwrite the gray when hudColor is 1 to 3.
-if(helicopter_script.crashedHelicopter== set_true){
+if(helicopter_script.crashedHelicopter== true){
 renderer.material.color = Color.gray;
 }
 
@@ -558,7 +554,7 @@ renderer.material.color = Color.yellow;
 // The marker is hidden after the mission ends or fails. In third-person view it is also hidden
 // while paused.
 if(Mission_complete.missionComplete == false && Mission_failed.missionFailed==false){
-if(Flir_script.inThird == set_true && Pause_script.pauseValue==false){
+if(Flir_script.inThird == true && Pause_script.pauseValue==false){
 // A positive z means the point is in front of the camera. A point behind it would otherwise
 // project to a mirrored screen position.
 if(screenPos.x > 0 && screenPos.y > 0 && screenPos.z > 0){
@@ -576,7 +572,7 @@ GUI.DrawTexture(new Rect(screenPos.x,Screen.height-screenPos.y - yOffset,30,30),
 }
 }
 }
-else if(Flir_script.inCockpit == set_true){
+else if(Flir_script.inCockpit == true){
 if(screenPos.x > 0 && screenPos.y > 0 && screenPos.z > 0){
 
 if(HUD_color.hudColor==1){

@@ -47,8 +47,6 @@ public class hud_ladder : MonoBehaviour {
 
 	public void Update () {
 
-		bool init = true;
-
 		stupne.x = transform.eulerAngles.x;
 
 		float minimalniUhel = 40.0f;
@@ -66,7 +64,7 @@ public class hud_ladder : MonoBehaviour {
      
 		if (stupne.x < 0) stupne.x += 360;
 
-		if (Flir_script.inCockpit == init)
+		if (Flir_script.inCockpit == true)
 			if (!helicopter_script.crashedHelicopter) {
 
 				renderer.enabled = true;

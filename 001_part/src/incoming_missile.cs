@@ -28,11 +28,9 @@ GameObject rocketCloneBetterAimShort ;
 	}
 	public void Update(){
 	
-	bool fired = true ;
-	
 	// Rewritten every frame: shown only while a launcher has fired, one targets the player, and
 	// showNote is set.
-	if(raketomet_rotation.fired == fired || raketomet_rotation_short.fired == fired || raketomet_rotation_short_2.fired == fired){
+	if(raketomet_rotation.fired == true || raketomet_rotation_short.fired == true || raketomet_rotation_short_2.fired == true){
 	    if(raketomet_rotation.rocket_target == player || raketomet_rotation_short.rocket_target == player) {
 	    if(showNote == true){
 		this.guiTexture.enabled = true ;
@@ -51,8 +49,7 @@ GameObject rocketCloneBetterAimShort ;
 	}
 	
 	public IEnumerator SearchForRocket(){
-	bool is_true = true ;
-	if(rocket == is_true){
+	if(rocket == true){
 	// Searches one second later; Find returns null if nothing active has that name.
 	yield return new WaitForSeconds(1);
 	if(Level.in_missionNr == 13) rocketClone = GameObject.Find("rocket(Clone)") ;

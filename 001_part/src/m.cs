@@ -5,9 +5,8 @@ public class m : MonoBehaviour {
 
 	public virtual void Update()
 	{
-		bool hit = true;
 		// Polled every frame, so the object goes once the flag turns true.
-		if (Destruction_F16_2.getHit == hit)
+		if (Destruction_F16_2.getHit == true)
 			Destroy(gameObject);
 	}
 

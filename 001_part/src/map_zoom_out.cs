@@ -36,11 +36,10 @@ public class map_zoom_out : MonoBehaviour {
 	
 	
 	public void LateUpdate () {
-		bool init = true;
 		if (!Pause_script.pauseValue){
 			
 			
-			if (Map_script.showMap == init && Flir_script.inThird == init){
+			if (Map_script.showMap == true && Flir_script.inThird == true){
 				
 				guiTexture.enabled = true;
 				

@@ -27,11 +27,9 @@ public class move_Sarge_1 : MonoBehaviour
     }
  
     public virtual void Update() {
-		bool t=true;
-		
 		// The hit flag is a static on another class, so every sergeant in level 8 reacts to the
 		// same hit.
-		if (Mission_complete.levelNumber==8)	if (Destruction_terrorist_1.getHit==t)	{
+		if (Mission_complete.levelNumber==8)	if (Destruction_terrorist_1.getHit==true)	{
 			animation.Stop("fire_stay");
 			// die_played keeps the death clip from restarting each frame while the hit flag stays
 			// set.

@@ -26,11 +26,9 @@ public class move_civil_1 : MonoBehaviour
     }
  
     public virtual void Update() {
-		bool t=true;
-		
 		// Both branches do the same thing, so the level test has no effect on behaviour.
 		if (Mission_complete.levelNumber==23 || Mission_complete.levelNumber==14)	{
-			if (Destruction_civil_1.getHit==t)	{
+			if (Destruction_civil_1.getHit==true)	{
 				animation.Stop("looking_around");
 				// Without die_played the death clip would restart every frame and never finish.
 				if (!die_played)	{
@@ -44,7 +42,7 @@ public class move_civil_1 : MonoBehaviour
 		}
 		
 		else    {
-			if (Destruction_civil_1.getHit==t)	{
+			if (Destruction_civil_1.getHit==true)	{
 				animation.Stop("looking_around");
 				if (!die_played)	{
 					animation.Play("die");
@@ -58,11 +56,9 @@ public class move_civil_1 : MonoBehaviour
 	}
 	
 	public virtual void LateUpdate () {
-		bool t=true;	
-			
 		// This starts a new coroutine every frame after death; the dead check inside Delay keeps
 		// only the earliest ones waiting.
-		if (die_played==t) 	StartCoroutine_Auto(Delay());	
+		if (die_played==true) 	StartCoroutine_Auto(Delay());	
 	}
 	
 	public virtual System.Collections.IEnumerator Delay () {		

@@ -18,10 +18,8 @@ public class move_terrorist : MonoBehaviour
     }
  
     public virtual void Update() {
-		bool t=true;
-		
 		if (Mission_complete.levelNumber==23)	{
-			if (Destruction_terrorist.getHit==t)	{
+			if (Destruction_terrorist.getHit==true)	{
 				animation.Stop("walk");
 				// die_played lets die_spin play once; it is never reset, so the unit cannot come
 				// back.
@@ -35,7 +33,7 @@ public class move_terrorist : MonoBehaviour
 			}
 		}		
 		if (Mission_complete.levelNumber==5) {
-			if (Destruction_terrorist.getHit==t)	{
+			if (Destruction_terrorist.getHit==true)	{
 				animation.Stop("staying");
 				if (!die_played)	{
 					animation.Play("die_spin");

@@ -22,10 +22,8 @@ public class move_terrorist_1 : MonoBehaviour
     }
  
     public virtual void Update() {
-		bool t=true;
-		
 		if (Mission_complete.levelNumber==23)	{
-			if (Destruction_terrorist_1.getHit==t)	{
+			if (Destruction_terrorist_1.getHit==true)	{
 				animation.Stop("walk");
 				if (!die_played)	{
 					animation.Play("die_spin");
@@ -40,7 +38,7 @@ public class move_terrorist_1 : MonoBehaviour
 		
 		// This runs in every level, including 23, so in level 23 both walk and staying logic act
 		// in the same frame.
-		if (Destruction_terrorist_1.getHit==t)	{
+		if (Destruction_terrorist_1.getHit==true)	{
 			animation.Stop("staying");
 			if (!die_played)	{
 				animation.CrossFade("die_spin");
@@ -48,7 +46,7 @@ public class move_terrorist_1 : MonoBehaviour
 			}				
 		}				
 		else {			
-			if (failed_radius.fired==t)	{   
+			if (failed_radius.fired==true)	{   
 				// squak_played makes the crouch start once per firing spell; it is cleared when
 				// firing stops.
 				if (!squak_played)	{

@@ -36,11 +36,9 @@ public class move_terrorist_2 : MonoBehaviour
     }
  
     public virtual void Update() {
-		bool t=true;
-		
 		// Mission 12 ignores firing entirely; the unit only walks or dies.
 		if (Level.in_missionNr==12)	{
-			if (Destruction_terrorist_2.getHit==t)	{
+			if (Destruction_terrorist_2.getHit==true)	{
 				animation.Stop("walk");
 				if (!die_played)	{
 					animation.Play("die_spin");
@@ -54,7 +52,7 @@ public class move_terrorist_2 : MonoBehaviour
 		}			
 		
 		else {
-			if (Destruction_terrorist_2.getHit==t)	{
+			if (Destruction_terrorist_2.getHit==true)	{
 				animation.Stop("staying");
 				if (!die_played)	{
 					animation.CrossFade("die_spin");
@@ -62,7 +60,7 @@ public class move_terrorist_2 : MonoBehaviour
 				}				
 			}				
 			else {			
-				if (failed_radius.fired2==t)	{   
+				if (failed_radius.fired2==true)	{   
 					// Staying is stopped every frame while fired2 is set, so the idle clip cannot
 					// blend back in during a crouch.
 					animation.Stop("staying");
@@ -86,11 +84,9 @@ public class move_terrorist_2 : MonoBehaviour
 	}
 	
 	public virtual void LateUpdate () {
-		bool t=true;	
-			
 		// Started every frame once dead; the dead flag limits the rigidbody switch-off to one
 		// effective run.
-		if (die_played==t) 	StartCoroutine_Auto(Delay());	
+		if (die_played==true) 	StartCoroutine_Auto(Delay());	
 	}
 	
 	public virtual System.Collections.IEnumerator Delay () {		

@@ -31,10 +31,8 @@ public class move_terrorist_3 : MonoBehaviour
     }
  
     public virtual void Update() {
-		bool t=true;
-		
 		if (Level.in_missionNr==12)	{
-			if (Destruction_terrorist_3.getHit==t)	{
+			if (Destruction_terrorist_3.getHit==true)	{
 				animation.Stop("walk");
 				if (!die_played)	{
 					animation.Play("die_spin");
@@ -48,7 +46,7 @@ public class move_terrorist_3 : MonoBehaviour
 		}			
 		
 		else {
-			if (Destruction_terrorist_3.getHit==t)	{
+			if (Destruction_terrorist_3.getHit==true)	{
 				animation.Stop("staying");
 				if (!die_played)	{
 					animation.CrossFade("die_spin");
@@ -58,7 +56,7 @@ public class move_terrorist_3 : MonoBehaviour
 			else {			
 				// squak_played restricts the crouch and forward nudge to the first frame of each
 				// firing spell.
-				if (failed_radius.fired3==t)	{   
+				if (failed_radius.fired3==true)	{   
 					if (!squak_played)	{
 						animation.CrossFade("stand_to_squak");
 						transform.Translate(Vector3.forward* (1 * Time.deltaTime));
@@ -84,11 +82,9 @@ public class move_terrorist_3 : MonoBehaviour
 	}
 	
 	public virtual void LateUpdate () {
-		bool t=true;	
-			
 		// Runs every frame after death; Delay guards with dead so the rigidbody is switched off
 		// once.
-		if (die_played==t) 	StartCoroutine_Auto(Delay());	
+		if (die_played==true) 	StartCoroutine_Auto(Delay());	
 	}
 	
 	public virtual System.Collections.IEnumerator Delay () {		

@@ -29,10 +29,8 @@ public class move_terrorist_4 : MonoBehaviour
     }
  
     public virtual void Update() {
-		bool t=true;
-		
 		if (Level.in_missionNr==12)	{
-			if (Destruction_terrorist_4.getHit==t)	{
+			if (Destruction_terrorist_4.getHit==true)	{
 				animation.Stop("walk");
 				if (!die_played)	{
 					animation.Play("die_spin");
@@ -46,7 +44,7 @@ public class move_terrorist_4 : MonoBehaviour
 		}			
 		
 		else {
-			if (Destruction_terrorist_4.getHit==t)	{
+			if (Destruction_terrorist_4.getHit==true)	{
 				animation.Stop("staying");
 				if (!die_played)	{
 					animation.CrossFade("die_spin");
@@ -55,7 +53,7 @@ public class move_terrorist_4 : MonoBehaviour
 			}				
 			else {			
 				// The crouch starts once per spell of fired4 and resets when it clears.
-				if (failed_radius.fired4==t)	{   
+				if (failed_radius.fired4==true)	{   
 					if (!squak_played)	{
 						animation.CrossFade("stand_to_squak");
 						transform.Translate(Vector3.forward* (1 * Time.deltaTime));
@@ -80,9 +78,7 @@ public class move_terrorist_4 : MonoBehaviour
 	}	
 	
 	public virtual void LateUpdate () {
-		bool t=true;	
-			
-		if (die_played==t) 	StartCoroutine_Auto(Delay());	
+		if (die_played==true) 	StartCoroutine_Auto(Delay());	
 	}
 	
 	public virtual System.Collections.IEnumerator Delay () {		

@@ -26,9 +26,7 @@ public class music : MonoBehaviour
     }
     public virtual void Update()
     {
-		bool t=true;
-		
-		if (Menu_controls.stopMusic==t)	variables_reset.musicPlay=false;
+		if (Menu_controls.stopMusic==true)	variables_reset.musicPlay=false;
 		
 		// Once musicPlay is false the object destroys itself and is not recreated here.
 		if (!variables_reset.musicPlay)	Destroy(gameObject);

@@ -27,9 +27,8 @@ public class myBlob : MonoBehaviour
 	
 	public virtual void Update()
     {
-		bool t=true;
-		if (inFreeFlight==t)	{
-			if (GUI_GameOver.gameOver==t || Dashboard_Gauges_Script.groundHit.distance > 5)	tj.active=false;
+		if (inFreeFlight==true)	{
+			if (GUI_GameOver.gameOver==true || Dashboard_Gauges_Script.groundHit.distance > 5)	tj.active=false;
 			else	tj.active=true;
 		}
 		//Set the position of the blob

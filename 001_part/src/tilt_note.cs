@@ -14,15 +14,13 @@ tilt_note_gone=false;
 }
 
 public void Update(){
-bool set_true=true;
-
 // This note appears only after the accelerometer note has gone.
-if(Tutorial.tutorialOn==set_true){
-if(accelerometer_note.accel_note_gone == set_true){
+if(Tutorial.tutorialOn==true){
+if(accelerometer_note.accel_note_gone == true){
 // This starts a new coroutine every frame while the condition holds. Delay does nothing once the
 // note is shown.
 StartCoroutine(Delay());
-if(tilt_note_show== set_true){
+if(tilt_note_show== true){
 // This starts a turn-off timer every frame after showing, so tilt_note_gone becomes true about 7
 // seconds after the note first appears.
 StartCoroutine(TiltNoteTurnOff());

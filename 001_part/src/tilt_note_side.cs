@@ -14,14 +14,12 @@ tilt_side_note_gone=false;
 }
 
 public void Update(){
-bool set_true=true;
-
-if(Tutorial.tutorialOn==set_true){
+if(Tutorial.tutorialOn==true){
 // Chained after tilt_note: this note appears about 3 seconds after tilt_note_gone.
-if(tilt_note.tilt_note_gone==set_true){
+if(tilt_note.tilt_note_gone==true){
 StartCoroutine(Delay());
 
-if(tilt_side_note_show== set_true){
+if(tilt_side_note_show== true){
 // Started every frame while shown, so the first timer to finish, about 7 seconds in, hides the
 // note and sets the gone flag.
 StartCoroutine(TiltSideNoteTurnOff());

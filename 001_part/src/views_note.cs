@@ -14,14 +14,12 @@ views_note_gone=false;
 }
 
 public void Update(){
-bool set_true=true;
-
-if(Tutorial.tutorialOn==set_true){
+if(Tutorial.tutorialOn==true){
 // Triggered by hover mode. The show flag is set before the extra frame yield, unlike the tilt
 // notes.
-if(Hover.hoverIsOn== set_true){
+if(Hover.hoverIsOn== true){
 StartCoroutine(Delay());
-if(views_note_on== set_true){
+if(views_note_on== true){
 // Started each frame after showing, so the note hides about 4 seconds after it appears.
 StartCoroutine(TurnNoteOff());
 }

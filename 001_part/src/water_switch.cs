@@ -13,11 +13,9 @@ FlirWater.active=false;
 }
 
 public void Update(){
-bool set_true=true;
-
 // The two water objects are kept mutually exclusive, with the FLIR version active only in FLIR
 // mode.
-if(Flir_script.inFlir==set_true){
+if(Flir_script.inFlir==true){
 SmartWater.active=false;
 FlirWater.active=true;
 }

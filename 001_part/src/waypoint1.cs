@@ -14,9 +14,8 @@ target_waypoint.waypoint_nr=2;
 
 
 public void Update(){
-bool set_true=true;
 // Removes the waypoint object once it is reached, including when another script sets the flag.
-if(target_waypoint.waypoint1_reached==set_true){
+if(target_waypoint.waypoint1_reached==true){
 Destroy(gameObject);
 }
 

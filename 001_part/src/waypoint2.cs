@@ -13,10 +13,8 @@ target_waypoint.waypoint_nr=3;
 
 
 public void Update(){
-bool set_true=true;
-
 // Removes the waypoint object once it is reached, including when another script sets the flag.
-if(target_waypoint.waypoint2_reached==set_true){
+if(target_waypoint.waypoint2_reached==true){
 Destroy(gameObject);
 }
 
