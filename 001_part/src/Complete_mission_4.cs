@@ -40,8 +40,4 @@ public class Complete_mission_4 : MonoBehaviour
             splneno = false;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -52,8 +52,4 @@ public class Complete_mission_5 : MonoBehaviour
             terrorists_dead = false;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -42,8 +42,4 @@ public class Complete_mission_6 : MonoBehaviour
             terrorists_dead = false;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -47,8 +47,4 @@ public class Complete_mission_7 : MonoBehaviour
             terrorists_dead = false;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

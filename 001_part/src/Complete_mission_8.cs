@@ -38,8 +38,4 @@ public class Complete_mission_8 : MonoBehaviour
             terrorists_dead = false;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

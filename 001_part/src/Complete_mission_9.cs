@@ -40,8 +40,4 @@ public class Complete_mission_9 : MonoBehaviour
             terrorists_dead = false;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

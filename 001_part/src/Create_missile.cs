@@ -142,8 +142,4 @@ public class Create_missile : MonoBehaviour
         justFired = true;
         yield return null;
     }
-
-    public virtual void Main()
-    {
-    }
 }

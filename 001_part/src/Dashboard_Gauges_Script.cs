@@ -176,8 +176,4 @@ public class Dashboard_Gauges_Script : MonoBehaviour
             rychlostInt = (int)Mathf.Round(player_gameobject.rigidbody.velocity.magnitude * 3);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -16,8 +16,4 @@ public class Destroy_jet : MonoBehaviour
             UnityEngine.Object.Destroy(objekt);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -27,8 +27,4 @@ public class Destruction : MonoBehaviour
             UnityEngine.Object.Destroy(GameObject.Find("Nakladak"));
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

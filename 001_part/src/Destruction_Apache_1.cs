@@ -35,8 +35,4 @@ public class Destruction_Apache_1 : MonoBehaviour
             UnityEngine.Object.Destroy(gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -48,8 +48,4 @@ public class Destruction_Auto_sedan : MonoBehaviour
             UnityEngine.Object.Destroy(gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

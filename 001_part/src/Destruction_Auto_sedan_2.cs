@@ -48,8 +48,4 @@ public class Destruction_Auto_sedan_2 : MonoBehaviour
             UnityEngine.Object.Destroy(gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

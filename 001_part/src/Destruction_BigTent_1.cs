@@ -37,8 +37,4 @@ public class Destruction_BigTent_1 : MonoBehaviour
             UnityEngine.Object.Destroy(gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -35,8 +35,4 @@ public class Destruction_BigTent_2 : MonoBehaviour
             UnityEngine.Object.Destroy(gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -36,8 +36,4 @@ public class Destruction_BigTent_4 : MonoBehaviour
             UnityEngine.Object.Destroy(gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

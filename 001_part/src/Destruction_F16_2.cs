@@ -40,8 +40,4 @@ public class Destruction_F16_2 : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -16,8 +16,4 @@ public class Destruction_F16_tail : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -45,8 +45,4 @@ public class Destruction_Hummer : MonoBehaviour
 			getHit = true;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

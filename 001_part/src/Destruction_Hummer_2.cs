@@ -40,8 +40,4 @@ public class Destruction_Hummer_2 : MonoBehaviour
 			getHit = true;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

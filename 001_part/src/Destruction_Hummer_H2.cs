@@ -37,8 +37,4 @@ public class Destruction_Hummer_H2 : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

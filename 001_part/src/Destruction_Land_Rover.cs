@@ -47,8 +47,4 @@ public class Destruction_Land_Rover : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

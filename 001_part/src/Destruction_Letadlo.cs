@@ -28,8 +28,4 @@ public class Destruction_Letadlo : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -48,8 +48,4 @@ public class Destruction_Marinak : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

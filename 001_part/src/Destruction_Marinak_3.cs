@@ -48,8 +48,4 @@ public class Destruction_Marinak_3 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

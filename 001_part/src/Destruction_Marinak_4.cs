@@ -48,8 +48,4 @@ public class Destruction_Marinak_4 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -48,8 +48,4 @@ public class Destruction_Marinak_5 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -59,8 +59,4 @@ public class Destruction_Nakladak : MonoBehaviour
 			UnityEngine.Object.Destroy(GameObject.Find("Nakladak"));
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -37,8 +37,4 @@ public class Destruction_Nakladak_default : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -50,8 +50,4 @@ public class Destruction_Nakladak_letiste_1 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -35,8 +35,4 @@ public class Destruction_Nakladak_letiste_2 : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

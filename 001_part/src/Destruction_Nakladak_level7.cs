@@ -37,8 +37,4 @@ public class Destruction_Nakladak_level7 : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -35,8 +35,4 @@ public class Destruction_Nakladak_udoli1_1 : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -83,8 +83,4 @@ public class Destruction_Sarge_1 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

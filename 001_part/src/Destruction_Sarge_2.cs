@@ -23,10 +23,6 @@ public class Destruction_Sarge_2 : MonoBehaviour
 
 	public Vector3 position;
 
-	public Destruction_Sarge_2()
-	{
-	}
-
 	/// <summary>
 	/// Resets the shared counters and flag each time an instance wakes, so a hit from an earlier
 	/// scene does not carry over.

@@ -21,10 +21,6 @@ public class Destruction_Sarge_3 : MonoBehaviour
 
 	public GameObject Sarge_dead_Prefab;
 
-	public Destruction_Sarge_3()
-	{
-	}
-
 	/// <summary>
 	/// Clears the shared static state on load, so stale hits from a previous scene cannot destroy
 	/// this target at once.

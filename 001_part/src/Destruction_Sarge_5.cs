@@ -21,10 +21,6 @@ public class Destruction_Sarge_5 : MonoBehaviour
 
 	public GameObject Sarge_dead_Prefab;
 
-	public Destruction_Sarge_5()
-	{
-	}
-
 	/// <summary>
 	/// Resets shared static hit state when an instance wakes, so each scene starts unhit.
 	/// </summary>

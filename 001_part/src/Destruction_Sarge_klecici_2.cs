@@ -23,10 +23,6 @@ public class Destruction_Sarge_klecici_2 : MonoBehaviour
 
 	public Vector3 position;
 
-	public Destruction_Sarge_klecici_2()
-	{
-	}
-
 	/// <summary>
 	/// Resets shared static hit state when an instance wakes, so each scene starts unhit.
 	/// </summary>

@@ -18,10 +18,6 @@ public class Destruction_Stozar : MonoBehaviour
 	[NonSerialized]
 	public static int gunHits;
 
-	public Destruction_Stozar()
-	{
-	}
-
 	/// <summary>
 	/// Resets shared static hit state on load, so each scene starts unhit.
 	/// </summary>

@@ -18,10 +18,6 @@ public class Destruction_Su37 : MonoBehaviour
 	[NonSerialized]
 	public static int gunHits;
 
-	public Destruction_Su37()
-	{
-	}
-
 	/// <summary>
 	/// Resets shared static hit state on load, so each scene starts unhit.
 	/// </summary>

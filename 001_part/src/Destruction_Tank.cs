@@ -20,10 +20,6 @@ public class Destruction_Tank : MonoBehaviour
 
 	public GameObject tank_vrak_Prefab;
 
-	public Destruction_Tank()
-	{
-	}
-
 	/// <summary>
 	/// Resets shared static hit state on load, so each scene starts unhit.
 	/// </summary>

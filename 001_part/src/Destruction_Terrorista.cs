@@ -21,10 +21,6 @@ public class Destruction_Terrorista : MonoBehaviour
 
 	public Vector3 position;
 
-	public Destruction_Terrorista()
-	{
-	}
-
 	/// <summary>
 	/// Resets shared static hit state on load, so each scene starts unhit.
 	/// </summary>

@@ -20,10 +20,6 @@ public class Destruction_abramsM1_1 : MonoBehaviour
 
 	public GameObject tank_vrak_Prefab;
 
-	public Destruction_abramsM1_1()
-	{
-	}
-
 	/// <summary>
 	/// Resets shared static hit state on load, so each scene starts unhit.
 	/// </summary>

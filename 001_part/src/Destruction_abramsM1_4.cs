@@ -44,8 +44,4 @@ public class Destruction_abramsM1_4 : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

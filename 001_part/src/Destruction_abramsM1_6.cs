@@ -44,8 +44,4 @@ public class Destruction_abramsM1_6 : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

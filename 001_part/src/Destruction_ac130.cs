@@ -64,8 +64,4 @@ public class Destruction_ac130 : MonoBehaviour
         if (this.kulomet_distance < 500)
             machine_gun_radius.inRadius = true;
     }
-
-    public virtual void Main()
-    {
-    }
 }

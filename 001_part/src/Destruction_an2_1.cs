@@ -53,8 +53,4 @@ public class Destruction_an2_1 : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

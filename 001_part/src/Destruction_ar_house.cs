@@ -68,8 +68,4 @@ public class Destruction_ar_house : MonoBehaviour
             this.zniceno = true;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -53,8 +53,4 @@ public class Destruction_baracks_2 : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -53,8 +53,4 @@ public class Destruction_boat_3 : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

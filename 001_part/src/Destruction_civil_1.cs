@@ -49,8 +49,4 @@ public class Destruction_civil_1 : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

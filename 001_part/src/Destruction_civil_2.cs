@@ -52,8 +52,4 @@ public class Destruction_civil_2 : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

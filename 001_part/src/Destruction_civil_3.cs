@@ -47,8 +47,4 @@ public class Destruction_civil_3 : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

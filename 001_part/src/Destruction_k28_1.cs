@@ -53,8 +53,4 @@ public class Destruction_k28_1 : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -46,8 +46,4 @@ public class Destruction_k50_1 : MonoBehaviour
         }
         return null;
     }
-
-    public virtual void Main()
-    {
-    }
 }

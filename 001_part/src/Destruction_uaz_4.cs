@@ -21,10 +21,6 @@ public class Destruction_uaz_4 : MonoBehaviour
 
 	public GameObject tank_vrak_Prefab;
 
-	public Destruction_uaz_4()
-	{
-	}
-
 	/// <summary>
 	/// Resets shared static hit state on load, so each scene starts unhit.
 	/// </summary>

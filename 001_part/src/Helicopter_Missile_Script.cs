@@ -2188,7 +2188,4 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 		yield return new UnityEngine.WaitForSeconds(1f);
 		yield return null;
 	}
-	public virtual void Main()
-	{
-	}
 }

@@ -11,9 +11,6 @@ public class Hellfire_destroy : UnityEngine.MonoBehaviour
     /// </summary>
     [System.NonSerialized]
     public static bool all_hellfires_refill;
-    public Hellfire_destroy()
-    {
-    }
 
     public virtual void Awake()
     {
@@ -44,9 +41,5 @@ public class Hellfire_destroy : UnityEngine.MonoBehaviour
             all_hellfires_refill = false;
             this.renderer.enabled = false;
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

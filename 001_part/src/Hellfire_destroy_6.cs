@@ -5,9 +5,6 @@
 [System.Serializable]
 public class Hellfire_destroy_6 : UnityEngine.MonoBehaviour
 {
-    public Hellfire_destroy_6()
-    {
-    }
 
     public virtual void Update()
     {
@@ -30,9 +27,5 @@ public class Hellfire_destroy_6 : UnityEngine.MonoBehaviour
             Hellfire_destroy.all_hellfires_refill = false;
             this.renderer.enabled = false;
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

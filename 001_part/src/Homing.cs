@@ -21,9 +21,6 @@ public class Homing : UnityEngine.MonoBehaviour
     /// inspector is not kept.
     /// </summary>
     public UnityEngine.Transform target;
-    public Homing()
-    {
-    }
 
     public virtual void Update()
     {
@@ -681,9 +678,5 @@ public class Homing : UnityEngine.MonoBehaviour
         yield return new UnityEngine.WaitForSeconds(0.15f);
         this.collider.isTrigger = false;
         yield return null;
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -12,9 +12,6 @@ public class Hover : UnityEngine.MonoBehaviour
     /// </summary>
     [System.NonSerialized]
     public static bool hoverIsOn;
-    public Hover()
-    {
-    }
 
     public virtual void Awake()
     {
@@ -92,9 +89,5 @@ public class Hover : UnityEngine.MonoBehaviour
             // current state.
             this.guiTexture.enabled = false;
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

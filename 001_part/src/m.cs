@@ -10,9 +10,4 @@ public class m : MonoBehaviour {
 			Destroy(gameObject);
 	}
 
-	public virtual void Main()
-	{
-		return;
-	}
-
 }
