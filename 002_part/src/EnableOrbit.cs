@@ -4,12 +4,6 @@ public class EnableOrbit : MonoBehaviour {
 	public TBDragOrbit tbdo;
 	public TBDragOrbitTarget tbdot;
 
-
-
-	public EnableOrbit()
-	{
-	}
-
 	public void On()
 	{
 		// Detach the target first; it keeps its world position.
