@@ -15,124 +15,76 @@ public class GUI_FreeFlight_background : MonoBehaviour {
 		
 		// pixelInset is a Rect struct returned by value, so each field is set on a copy and
 		// written back. An x and y of minus half the size centre the texture on its position.
-		int xxxpossi;
-		Rect xxxxxpossii;
-		xxxpossi=-512;
-		xxxxxpossii=guiTexture.pixelInset;
-		xxxxxpossii.x=xxxpossi;
-		guiTexture.pixelInset =xxxxxpossii;
+		Rect inset=guiTexture.pixelInset;
+		inset.x=-512;
+		guiTexture.pixelInset =inset;
 		
-		int yypossi;
-		Rect yyxxxpossii;
-		yypossi=-512;
-		yyxxxpossii=guiTexture.pixelInset;
-		yyxxxpossii.y=yypossi;
-		guiTexture.pixelInset =yyxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.y=-512;
+		guiTexture.pixelInset =inset;
 		
 		// Large screens get 1024 x 1024, centred by the -512 offsets above.
-		int possi;
-		Rect xxxxpossii;
-		possi=1024;
-		xxxxpossii=guiTexture.pixelInset;
-		xxxxpossii.width=possi;
-		guiTexture.pixelInset =xxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.width=1024;
+		guiTexture.pixelInset =inset;
 		
-		int pppossi;
-		Rect ppxxxpossii;
-		pppossi=1024;
-		ppxxxpossii=guiTexture.pixelInset;
-		ppxxxpossii.height=pppossi;
-		guiTexture.pixelInset =ppxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.height=1024;
+		guiTexture.pixelInset =inset;
 		
 		}else if(iPhoneSettings.generation==iPhoneGeneration.iPad2Gen || iPhoneSettings.generation==iPhoneGeneration.iPadMini1Gen){
 		
-		int xxpossi;
-		Rect xxxxpossii;
-		xxpossi=-256;
-		xxxxpossii=guiTexture.pixelInset;
-		xxxxpossii.x=xxpossi;
-		guiTexture.pixelInset =xxxxpossii;
+		Rect inset=guiTexture.pixelInset;
+		inset.x=-256;
+		guiTexture.pixelInset =inset;
 		
-		int yyypossi;
-		Rect yyyyxxpossii;
-		yyypossi=-256;
-		yyyyxxpossii=guiTexture.pixelInset;
-		yyyyxxpossii.y=yyypossi;
-		guiTexture.pixelInset =yyyyxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.y=-256;
+		guiTexture.pixelInset =inset;
 		
-		int poxxssi;
-		Rect xxxxxxpossii;
-		poxxssi=512;
-		xxxxxxpossii=guiTexture.pixelInset;
-		xxxxxxpossii.width=poxxssi;
-		guiTexture.pixelInset =xxxxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.width=512;
+		guiTexture.pixelInset =inset;
 		
-		int pppposssi;
-		Rect pppppxxpossii;
-		pppposssi=512;
-		pppppxxpossii=guiTexture.pixelInset;
-		pppppxxpossii.height=pppposssi;
-		guiTexture.pixelInset =pppppxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.height=512;
+		guiTexture.pixelInset =inset;
 		
 		}else if(iPhoneSettings.generation==iPhoneGeneration.iPhone5){
 		
-		int cpossi;
-		Rect cxxxpossii;
-		cpossi=-256;
-		cxxxpossii=guiTexture.pixelInset;
-		cxxxpossii.x=cpossi;
-		guiTexture.pixelInset =cxxxpossii;
+		Rect inset=guiTexture.pixelInset;
+		inset.x=-256;
+		guiTexture.pixelInset =inset;
 		
-		int cyypossi;
-		Rect cyxxxpossii;
-		cyypossi=-256;
-		cyxxxpossii=guiTexture.pixelInset;
-		cyxxxpossii.y=cyypossi;
-		guiTexture.pixelInset =cyxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.y=-256;
+		guiTexture.pixelInset =inset;
 		
-		int cpopossi;
-		Rect cpoxxxpossii;
-		cpopossi=512;
-		cpoxxxpossii=guiTexture.pixelInset;
-		cpoxxxpossii.width=cpopossi;
-		guiTexture.pixelInset =cpoxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.width=512;
+		guiTexture.pixelInset =inset;
 		
-		int cppopossi;
-		Rect cppoxxxpossii;
-		cppopossi=512;
-		cppoxxxpossii=guiTexture.pixelInset;
-		cppoxxxpossii.height=cppopossi;
-		guiTexture.pixelInset =cppoxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.height=512;
+		guiTexture.pixelInset =inset;
 		
 		}else if(iPhoneSettings.generation==iPhoneGeneration.iPhone4 || iPhoneSettings.generation==iPhoneGeneration.iPhone4S || iPhoneSettings.generation==iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation==iPhoneGeneration.iPodTouch5Gen){
 		
-		int xpossi;
-		Rect xrxxpossii;
-		xpossi=-256;
-		xrxxpossii=guiTexture.pixelInset;
-		xrxxpossii.x=xpossi;
-		guiTexture.pixelInset =xrxxpossii;
+		Rect inset=guiTexture.pixelInset;
+		inset.x=-256;
+		guiTexture.pixelInset =inset;
 		
-		int ypopossi;
-		Rect yxrxxpossii;
-		ypopossi=-256;
-		yxrxxpossii=guiTexture.pixelInset;
-		yxrxxpossii.y=ypopossi;
-		guiTexture.pixelInset =yxrxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.y=-256;
+		guiTexture.pixelInset =inset;
 		
-		int wpossi;
-		Rect xyytpossii;
-		wpossi=512;
-		xyytpossii=guiTexture.pixelInset;
-		xyytpossii.width=wpossi;
-		guiTexture.pixelInset =xyytpossii;
+		inset=guiTexture.pixelInset;
+		inset.width=512;
+		guiTexture.pixelInset =inset;
 		
-		int ppwpossi;
-		Rect ppxxysxpossii;
-		ppwpossi=512;
-		ppxxysxpossii=guiTexture.pixelInset;
-		ppxxysxpossii.height=ppwpossi;
-		guiTexture.pixelInset =ppxxysxpossii;
+		inset=guiTexture.pixelInset;
+		inset.height=512;
+		guiTexture.pixelInset =inset;
 		
 		}
 	

@@ -15,23 +15,18 @@ public class GUI_Mission_background : MonoBehaviour {
 		pixelWidth=guiTexture.pixelInset.width;
 		pixelHeight=guiTexture.pixelInset.height;
 		
-		float possi;
-		Rect xxxxpossii;
-		float pppossi;
-		Rect ppxxxpossii;
+		Rect inset;
 		// Wider than 2000 px doubles the authored size, so 600 x 438 becomes 1200 x 876. x and y
 		// stay, so it grows right and up.
 		if(Screen.width > 2000 ){
-		possi=pixelWidth*2;
-		xxxxpossii=guiTexture.pixelInset ;
-		xxxxpossii.width=possi;
-		guiTexture.pixelInset =xxxxpossii;
+		inset=guiTexture.pixelInset ;
+		inset.width=pixelWidth*2;
+		guiTexture.pixelInset =inset;
 		
 		
-		pppossi=pixelHeight*2;
-		ppxxxpossii=guiTexture.pixelInset ;
-		ppxxxpossii.height=pppossi;
-		guiTexture.pixelInset =ppxxxpossii;
+		inset=guiTexture.pixelInset ;
+		inset.height=pixelHeight*2;
+		guiTexture.pixelInset =inset;
 		
 		}
     	
@@ -41,8 +36,7 @@ public class GUI_Mission_background : MonoBehaviour {
     
 	public virtual void Update (){
 		
-		var waaa=true;
-		if(New_game.missions==waaa){
+		if(New_game.missions==true){
 			guiTexture.enabled = true;
 		}else{
 			guiTexture.enabled = false;

@@ -22,123 +22,75 @@ public class GUI_OtherSims_background : MonoBehaviour {
 		if(Screen.width > 2000 || iPhoneSettings.generation==iPhoneGeneration.iPad3Gen ||iPhoneSettings.generation==iPhoneGeneration.iPad4Gen){
 		
 		// pixelInset is a struct property, so each field is changed on a copy and assigned back.
-		int posssi;
-		Rect xxxxxpossii;
-		posssi=-600;
-		xxxxxpossii=guiTexture.pixelInset;
-		xxxxxpossii.x=posssi;
-		guiTexture.pixelInset =xxxxxpossii;
+		Rect inset=guiTexture.pixelInset;
+		inset.x=-600;
+		guiTexture.pixelInset =inset;
 		
-		int yxypossi;
-		Rect yyxxxpossii;
-		yxypossi=-438;
-		yyxxxpossii=guiTexture.pixelInset;
-		yyxxxpossii.y=yxypossi;
-		guiTexture.pixelInset =yyxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.y=-438;
+		guiTexture.pixelInset =inset;
 		
-		int posasssi;
-		Rect xxxxpossii;
-		posasssi=1200;
-		xxxxpossii=guiTexture.pixelInset;
-		xxxxpossii.width=posasssi;
-		guiTexture.pixelInset =xxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.width=1200;
+		guiTexture.pixelInset =inset;
 		
-		int pppossi;
-		Rect ppxxxpossii;
-		pppossi=876;
-		ppxxxpossii=guiTexture.pixelInset;
-		ppxxxpossii.height=pppossi;
-		guiTexture.pixelInset =ppxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.height=876;
+		guiTexture.pixelInset =inset;
 		
 		}else if(iPhoneSettings.generation==iPhoneGeneration.iPad2Gen || iPhoneSettings.generation==iPhoneGeneration.iPadMini1Gen){
 		
-		int xxpossi;
-		Rect xxxxpossii;
-		xxpossi=-300;
-		xxxxpossii=guiTexture.pixelInset;
-		xxxxpossii.x=xxpossi;
-		guiTexture.pixelInset =xxxxpossii;
+		Rect inset=guiTexture.pixelInset;
+		inset.x=-300;
+		guiTexture.pixelInset =inset;
 		
-		int yyypossi;
-		Rect yyyyxxpossii;
-		yyypossi=-219;
-		yyyyxxpossii=guiTexture.pixelInset;
-		yyyyxxpossii.y=yyypossi;
-		guiTexture.pixelInset =yyyyxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.y=-219;
+		guiTexture.pixelInset =inset;
 		
-		int poxxssi;
-		Rect xxxxxxpossii;
-		poxxssi=600;
-		xxxxxxpossii=guiTexture.pixelInset;
-		xxxxxxpossii.width=poxxssi;
-		guiTexture.pixelInset =xxxxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.width=600;
+		guiTexture.pixelInset =inset;
 		
-		int pppposssi;
-		Rect pppppxxpossii;
-		pppposssi=438;
-		pppppxxpossii=guiTexture.pixelInset;
-		pppppxxpossii.height=pppposssi;
-		guiTexture.pixelInset =pppppxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.height=438;
+		guiTexture.pixelInset =inset;
 		
 		}else if(iPhoneSettings.generation==iPhoneGeneration.iPhone5){
 		
-		int cpossi;
-		Rect cxxxpossii;
-		cpossi=-300;
-		cxxxpossii=guiTexture.pixelInset;
-		cxxxpossii.x=cpossi;
-		guiTexture.pixelInset =cxxxpossii;
+		Rect inset=guiTexture.pixelInset;
+		inset.x=-300;
+		guiTexture.pixelInset =inset;
 		
-		int cyypossi;
-		Rect cyxxxpossii;
-		cyypossi=-219;
-		cyxxxpossii=guiTexture.pixelInset;
-		cyxxxpossii.y=cyypossi;
-		guiTexture.pixelInset =cyxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.y=-219;
+		guiTexture.pixelInset =inset;
 		
-		int cpopossi;
-		Rect cpoxxxpossii;
-		cpopossi=600;
-		cpoxxxpossii=guiTexture.pixelInset;
-		cpoxxxpossii.width=cpopossi;
-		guiTexture.pixelInset =cpoxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.width=600;
+		guiTexture.pixelInset =inset;
 		
-		int cppopossi;
-		Rect cppoxxxpossii;
-		cppopossi=438;
-		cppoxxxpossii=guiTexture.pixelInset;
-		cppoxxxpossii.height=cppopossi;
-		guiTexture.pixelInset =cppoxxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.height=438;
+		guiTexture.pixelInset =inset;
 		
 		}else if(iPhoneSettings.generation==iPhoneGeneration.iPhone4 || iPhoneSettings.generation==iPhoneGeneration.iPhone4S || iPhoneSettings.generation==iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation==iPhoneGeneration.iPodTouch5Gen){
 		
-		int xpossi;
-		Rect xrxxpossii;
-		xpossi=-300;
-		xrxxpossii=guiTexture.pixelInset;
-		xrxxpossii.x=xpossi;
-		guiTexture.pixelInset =xrxxpossii;
+		Rect inset=guiTexture.pixelInset;
+		inset.x=-300;
+		guiTexture.pixelInset =inset;
 		
-		int ypopossi;
-		Rect yxrxxpossii;
-		ypopossi=-219;
-		yxrxxpossii=guiTexture.pixelInset;
-		yxrxxpossii.y=ypopossi;
-		guiTexture.pixelInset =yxrxxpossii;
+		inset=guiTexture.pixelInset;
+		inset.y=-219;
+		guiTexture.pixelInset =inset;
 		
-		int wpossi;
-		Rect xyytpossii;
-		wpossi=600;
-		xyytpossii=guiTexture.pixelInset;
-		xyytpossii.width=wpossi;
-		guiTexture.pixelInset =xyytpossii;
+		inset=guiTexture.pixelInset;
+		inset.width=600;
+		guiTexture.pixelInset =inset;
 		
-		int ppwpossi;
-		Rect ppxxysxpossii;
-		ppwpossi=438;
-		ppxxysxpossii=guiTexture.pixelInset;
-		ppxxysxpossii.height=ppwpossi;
-		guiTexture.pixelInset =ppxxysxpossii;
+		inset=guiTexture.pixelInset;
+		inset.height=438;
+		guiTexture.pixelInset =inset;
 		
 		}
 		
@@ -150,8 +102,7 @@ public class GUI_OtherSims_background : MonoBehaviour {
     
 	public virtual void Update (){
 		
-		var waaa=true;
-		if(OtherSims.otherSims==waaa){
+		if(OtherSims.otherSims==true){
 			guiTexture.enabled = true;}else{
 			guiTexture.enabled = false;
 		}
