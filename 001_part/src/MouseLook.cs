@@ -167,13 +167,10 @@ public class MouseLook : MonoBehaviour {
 	/// </summary>
 	public static float ClampAngle (float angle, float min, float max)
 	{
-		float zz = -360;
-
-		if (angle < zz)
+		if (angle < -360)
 			angle += 360F;
 
-		float yy = 360;
-		if (angle > yy)
+		if (angle > 360)
 			angle -= 360F;
 			
 		return Mathf.Clamp (angle, min, max);

@@ -8,57 +8,46 @@ public class NOTE_calibrate : MonoBehaviour
 	
 	void Start ()
 	{
-		int ight = 512;
-		int zero = 256;
-		int yze = -256;
-		int one = 1024;
-		int roz = 2000;
-
 		Rect inset = guiTexture.pixelInset;
 
 		// The first matching branch wins. Wide screens and iPad 3/4 get a 1024x512 inset, and the
 		// listed smaller devices get 512x256. Any other device keeps the inset set in the scene.
-		if(Screen.width > roz || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen )
+		if(Screen.width > 2000 || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen )
 		{
-			int deVa = -512;
-			inset.x = deVa;
+			inset.x = -512;
 			
-			int Divided = -760;
-			inset.y = Divided;
+			inset.y = -760;
 
-			inset.width=one; inset.height=ight;
+			inset.width=1024; inset.height=512;
 		}
 		
 		
 		else if( iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen )
 		{
-			inset.x = yze;
+			inset.x = -256;
 			
-			int yep = -380;
-			inset.y = yep;
+			inset.y = -380;
 
-			inset.width=ight; inset.height=zero;
+			inset.width=512; inset.height=256;
 		}
 		
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone5 )
 		{
-			inset.x = yze;
+			inset.x = -256;
 			
-			int whyOnErt = -330;
-			inset.y = whyOnErt;
+			inset.y = -330;
 
-			inset.width=ight; inset.height=zero;
+			inset.width=512; inset.height=256;
 		}
 		
 		
 		else if( iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen )
 		{
-			inset.x = yze;
+			inset.x = -256;
 			
-			int Plz = -330;
-			inset.y = Plz;
+			inset.y = -330;
 
-			inset.width=ight; inset.height=zero;
+			inset.width=512; inset.height=256;
 		}
 		
 		guiTexture.pixelInset = inset;

@@ -11,55 +11,44 @@ public class NOTE_control : MonoBehaviour
 
 	void Start () 
 	{
-		int ight = 512;
-		int zero = 256;
-		int yze = -256;
-		int one = 1024;
-		int roz = 2000;
-
 		Rect inset = guiTexture.pixelInset;
 
-		if(Screen.width > roz || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen )
+		if(Screen.width > 2000 || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen )
 		{			
-			int deVa = -512;
-			inset.x = deVa;
+			inset.x = -512;
 			
-			int Divided = -460;
-			inset.y = Divided;
+			inset.y = -460;
 
-			inset.width=one; inset.height=ight;
+			inset.width=1024; inset.height=512;
 		}
 		
 		
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen )
 		{
-			inset.x = yze;
+			inset.x = -256;
 			
-			int s = -230;
-			inset.y = s;
+			inset.y = -230;
 
-			inset.width=ight; inset.height=zero;
+			inset.width=512; inset.height=256;
 		}
 		
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone5 )
 		{
-			inset.x = yze;
+			inset.x = -256;
 			
-			int s= -230;
-			inset.y = s;
+			inset.y = -230;
 
-			inset.width=ight;  inset.height=zero;
+			inset.width=512;  inset.height=256;
 		}
 		
 		
 		else if( iPhoneSettings.generation==iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen )
 		{
-			inset.x = yze;
+			inset.x = -256;
 			
-			int s = -230;
-			inset.y = s;
+			inset.y = -230;
 
-			inset.width=ight; inset.height=zero;
+			inset.width=512; inset.height=256;
 		}
 		
 		guiTexture.pixelInset = inset;

@@ -16,57 +16,44 @@ public class NOTE_engOn : MonoBehaviour
 	
 	void Start () 
 	{
-		int ight = 512;
-		int zero = 256;
-		int one = 1024;
-		int roz = 2000;
-
 		Rect inset = guiTexture.pixelInset;
 
-		if(Screen.width > roz || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen )
+		if(Screen.width > 2000 || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen )
 		{			
-			int deVa = -700;
-			inset.x = deVa;
+			inset.x = -700;
 			
-			int Divided = +450;
-			inset.y = Divided;
+			inset.y = 450;
 
-			inset.width=one; inset.height=ight;
+			inset.width=1024; inset.height=512;
 		}
 		
 		
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen )
 		{
-			int deVa = -350;
-			inset.x = deVa;
+			inset.x = -350;
 			
-			int Divided = +225;
-			inset.y = Divided;
+			inset.y = 225;
 
-			inset.width=ight; inset.height=zero;
+			inset.width=512; inset.height=256;
 		}
 		
 		else if(iPhoneSettings.generation == iPhoneGeneration.iPhone5 )
 		{
-			int deVa = -410;
-			inset.x = deVa;
+			inset.x = -410;
 			
-			int Divided = +165;
-			inset.y = Divided;
+			inset.y = 165;
 
-			inset.width=ight;  inset.height=zero;
+			inset.width=512;  inset.height=256;
 		}
 		
 		
 		else if( iPhoneSettings.generation==iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen )
 		{
-			int deVa = -320;
-			inset.x = deVa;
+			inset.x = -320;
 			
-			int Divided = +165;
-			inset.y = Divided;
+			inset.y = 165;
 
-			inset.width=ight; inset.height=zero;
+			inset.width=512; inset.height=256;
 		}
 		
 		guiTexture.pixelInset = inset;

@@ -9,38 +9,28 @@ public class NOTE_center : MonoBehaviour
 	
 	void Start () 
 	{
-		int ight = 512;
-		int zero = 256;
-		int yze = -256;
-		int one = 1024;
-		int roz = 2000;
-		int eigh = 512;
-
 		Rect inset = guiTexture.pixelInset;
 
 		// A width of exactly 2000 matches neither branch and keeps the scene inset.
-		if(Screen.width > roz )
+		if(Screen.width > 2000 )
 		{	
 						
 						
-			int deVa = -512;
-			inset.x = deVa;
+			inset.x = -512;
 			
-			int Divided = -780;
-			inset.y = Divided;
+			inset.y = -780;
 
-			inset.width=one; inset.height=ight;
+			inset.width=1024; inset.height=512;
 		}	
 		
-		else if(Screen.width < roz )
+		else if(Screen.width < 2000 )
 		{
 
-			inset.x = yze;
+			inset.x = -256;
 			
-			int Notcool = -390;
-			inset.y = Notcool;
+			inset.y = -390;
 
-			inset.width=eigh; inset.height=zero;
+			inset.width=512; inset.height=256;
 		}
 		
 		guiTexture.pixelInset = inset;

@@ -131,9 +131,8 @@ public class myBlob : MonoBehaviour
 			Vector3 localScale = blobT.localScale;
 			localScale.z=v;
 			blobT.localScale = localScale;
-			var tmp=v;	
 			Vector3 localScale1 = blobT.localScale;
-			localScale1.x=tmp;
+			localScale1.x=v;
 			blobT.localScale = localScale1;
 			// myColor is never applied to a material here, so this alpha has no visible effect.
 			myColor.a = Mathf.Clamp((5f-myT.position.y)/5f, 0.2f, 1);		
