@@ -23,49 +23,40 @@ public class Create_missile : MonoBehaviour
     
     public virtual void Start()
     {
-        int num;
         Rect pixelInset;
         // Screens wider than 2000 px get double-size placement: 256 px at x 780 rather than 128 px
         // at x 390.
         if (Screen.width > 2000)
         {
-            num = 780;
             // pixelInset is a struct, so each field is changed on a copy and written back.
             pixelInset = guiTexture.pixelInset;
-            pixelInset.x = num;
+            pixelInset.x = 780;
             guiTexture.pixelInset = pixelInset;
-            int num2 = -40;
             pixelInset = guiTexture.pixelInset;
-            pixelInset.y = num2;
+            pixelInset.y = -40;
             guiTexture.pixelInset = pixelInset;
-            int num3 = 256;
             pixelInset = guiTexture.pixelInset;
-            pixelInset.width = num3;
+            pixelInset.width = 256;
             guiTexture.pixelInset = pixelInset;
-            int num4 = 256;
             pixelInset = guiTexture.pixelInset;
-            pixelInset.height = num4;
+            pixelInset.height = 256;
             guiTexture.pixelInset = pixelInset;
             return;
         }
         // A width of exactly 2000 matches neither branch and keeps the inset set in the inspector.
         if (Screen.width < 2000)
         {
-            num = 390;
             pixelInset = guiTexture.pixelInset;
-            pixelInset.x = num;
+            pixelInset.x = 390;
             guiTexture.pixelInset = pixelInset;
-            int num5 = -20;
             pixelInset = guiTexture.pixelInset;
-            pixelInset.y = num5;
+            pixelInset.y = -20;
             guiTexture.pixelInset = pixelInset;
-            int num6 = 128;
             pixelInset = guiTexture.pixelInset;
-            pixelInset.width = num6;
+            pixelInset.width = 128;
             guiTexture.pixelInset = pixelInset;
-            int num7 = 128;
             pixelInset = guiTexture.pixelInset;
-            pixelInset.height = num7;
+            pixelInset.height = 128;
             guiTexture.pixelInset = pixelInset;
         }
     }
@@ -81,23 +72,22 @@ public class Create_missile : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
         // The button is hidden while the game is paused.
-        if (Pause_script.pauseValue != @bool)
+        if (Pause_script.pauseValue != true)
         {
-            if (target_helfires.locked == @bool)
+            if (target_helfires.locked == true)
             {
                 guiTexture.enabled = true;
                 guiTexture.texture = helfireBtn;
                 // At zero missiles the lit button still shows, but touches are ignored.
                 if (helfire_number > 0)
                 {
-                    int num = 0;
+                    int i = 0;
                     Touch[] touches = Input.touches;
                     int length = touches.Length;
-                    while (num < length)
+                    while (i < length)
                     {
-                        if (touches[num].phase == TouchPhase.Began && guiTexture.HitTest(touches[num].position))
+                        if (touches[i].phase == TouchPhase.Began && guiTexture.HitTest(touches[i].position))
                         {
                             // Launch offset is world-space, added to the helicopter position
                             // without rotation.
@@ -117,7 +107,7 @@ public class Create_missile : MonoBehaviour
                                 justFired = true;
                             }
                         }
-                        num++;
+                        i++;
                     }
                 }
             }

@@ -94,9 +94,8 @@ public class Dashboard_Gauges_Script : MonoBehaviour
         // with the distance truncated to an int.
         if (Level.in_missionNr == 6 && kulomet != null)
         {
-            int num = default(int);
-            num = (int)Vector3.Distance(player_gameobject.transform.position, kulomet.transform.position);
-            if (num < 2000)
+            int distance = (int)Vector3.Distance(player_gameobject.transform.position, kulomet.transform.position);
+            if (distance < 2000)
             {
                 machine_gun_radius.inRadius = true;
             }
@@ -143,30 +142,18 @@ public class Dashboard_Gauges_Script : MonoBehaviour
             // also need third-person view.
             if (!helicopter_script.crashedHelicopter && !Pause_script.pauseValue && !arcade_helicopter_script.crashedHelicopter && !GUI_GameOver.gameOver && !Flir_script.inFlir)
             {
-                int num = 0 + Screen.width / 50;
                 GUI.skin = myGUIskin;
-                var num2 = Screen.height / 5;
-                GUI.Label(new Rect(num, num2, Screen.width / 10, Screen.width / 10), rpmInt + " %");
+                GUI.Label(new Rect(Screen.width / 50, Screen.height / 5, Screen.width / 10, Screen.width / 10), rpmInt + " %");
                 if (Flir_script.inThird == true)
                 {
                     // 3.281 converts metres to feet. For example, 10 m shows 33 ft.
-                    float roundFloat = Mathf.Round(groundHit.distance * 3.281f);
-                    int width = Screen.width;
-                    int num3 = Screen.width / 10;
-                    int num4 = width - num3;
-                    int num5 = Screen.height / 4;
-                    int num6 = Screen.width / 10;
-                    GUI.Label(new Rect(num4, num5, num6, Screen.width / 10), roundFloat + " ft");
+                    float altitudeFeet = Mathf.Round(groundHit.distance * 3.281f);
+                    GUI.Label(new Rect(Screen.width - Screen.width / 10, Screen.height / 4, Screen.width / 10, Screen.width / 10), altitudeFeet + " ft");
                     fY = Fuel.timerGui;
                     fX = Fuel.Fuel_quantity / 100;
                     fXz = 1;
                     fYz = fY * fXz / fX;
-                    int width2 = Screen.width;
-                    int num7 = Screen.width / 10;
-                    int width3 = width2 - num7;
-                    int num8 = Screen.height / 3;
-                    int num9 = Screen.width / 20;
-                    GUI.Label(new Rect(width3, num8, num9, Screen.width / 20), "FUEL: " + Mathf.Round(fYz) + "%");
+                    GUI.Label(new Rect(Screen.width - Screen.width / 10, Screen.height / 3, Screen.width / 20, Screen.width / 20), "FUEL: " + Mathf.Round(fYz) + "%");
                 }
             }
             // These statics update even while the labels are hidden, as long as the scene is not

@@ -30,8 +30,7 @@ public class Destruction_Su37 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool getHit = Destruction_Su37.getHit;
-		if (base.gameObject != null && getHit)
+		if (base.gameObject != null && Destruction_Su37.getHit)
 		{
 			UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 			// Sets the missile lock flag as this target is removed.

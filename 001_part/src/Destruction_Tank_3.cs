@@ -32,8 +32,7 @@ public class Destruction_Tank_3 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool getHit = Destruction_Tank_3.getHit;
-		if (getHit)
+		if (Destruction_Tank_3.getHit)
 		{
 			UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(this.tank_vrak_Prefab, base.transform.position, base.transform.rotation);

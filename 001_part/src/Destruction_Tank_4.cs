@@ -32,8 +32,7 @@ public class Destruction_Tank_4 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool getHit = Destruction_Tank_4.getHit;
-		if (getHit)
+		if (Destruction_Tank_4.getHit)
 		{
 			UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(this.tank_vrak_Prefab, base.transform.position, base.transform.rotation);

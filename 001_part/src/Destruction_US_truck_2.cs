@@ -32,8 +32,7 @@ public class Destruction_US_truck_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool getHit = Destruction_US_truck_2.getHit;
-		if (base.gameObject != null && getHit)
+		if (base.gameObject != null && Destruction_US_truck_2.getHit)
 		{
 			UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(this.tank_vrak_Prefab, base.transform.position, base.transform.rotation);

@@ -32,8 +32,7 @@ public class Destruction_abramsM1_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool getHit = Destruction_abramsM1_2.getHit;
-		if (base.gameObject != null && getHit)
+		if (base.gameObject != null && Destruction_abramsM1_2.getHit)
 		{
 			// Here the lock flag is set before the spawns, unlike the other tanks; either way it
 			// happens in the same frame.

@@ -33,8 +33,7 @@ public class Destruction_toyota : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool getHit = Destruction_toyota.getHit;
-		if (base.gameObject != null && getHit)
+		if (base.gameObject != null && Destruction_toyota.getHit)
 		{
 			UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 			UnityEngine.Object.Instantiate(this.tank_vrak_Prefab, base.transform.position, base.transform.rotation);

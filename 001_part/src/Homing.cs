@@ -48,12 +48,12 @@ public class Homing : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnCollisionEnter(UnityEngine.Collision collision)
     {
-        UnityEngine.Object.Instantiate((UnityEngine.Object)explosionPrefab, this.transform.position, this.transform.rotation);
+        UnityEngine.Object.Instantiate(explosionPrefab, this.transform.position, this.transform.rotation);
         // Clears the shared launch flag that the rack-slot scripts and Update read, so no further
         // slots hide for this missile.
         Create_missile.justFired = false;
         // Unity defers Destroy to the end of the frame, so the name checks below still run.
-        UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        UnityEngine.Object.Destroy(this.gameObject);
         // Names are matched exactly and are case-sensitive, so a renamed or cloned scene object,
         // such as one with a "(Clone)" suffix, never sets its flag.
         if (collision.gameObject.name == "ar_house")

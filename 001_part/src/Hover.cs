@@ -24,24 +24,24 @@ public class Hover : UnityEngine.MonoBehaviour
         // inspector.
         if (UnityEngine.Screen.width == 2560)
         {
-            this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)160, (float)160);
+            this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 160, 160);
         }
         else if (UnityEngine.Screen.width == 1920)
         {
-            this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)120, (float)120);
+            this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 120, 120);
         }
         else if (UnityEngine.Screen.width == 1280)
         {
-            this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)80, (float)80);
+            this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 80, 80);
         }
         else if (UnityEngine.Screen.width == 1440)
         {
-            this.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)80, (float)80);
+            this.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 80, 80);
         }
         else if (UnityEngine.Screen.width == 1024)
         {
             // At 1024 wide the button is shifted 25 px left.
-            this.guiTexture.pixelInset = new UnityEngine.Rect((float)- 25, (float)0, (float)80, (float)80);
+            this.guiTexture.pixelInset = new UnityEngine.Rect(-25, 0, 80, 80);
         }
     }
 
@@ -52,7 +52,7 @@ public class Hover : UnityEngine.MonoBehaviour
             this.guiTexture.enabled = true;
             if (hoverIsOn == false)
             {
-                this.guiTexture.texture = (UnityEngine.Texture)hoverOff;
+                this.guiTexture.texture = hoverOff;
                 if (UnityEngine.Input.GetMouseButtonDown(0) && this.guiTexture.HitTest(UnityEngine.Input.mousePosition))
                 {
                     // The click sound plays even when the conditions below refuse to turn hover
@@ -69,7 +69,7 @@ public class Hover : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.guiTexture.texture = (UnityEngine.Texture)hoverOn;
+                this.guiTexture.texture = hoverOn;
                 if (UnityEngine.Input.GetMouseButtonDown(0) && this.guiTexture.HitTest(UnityEngine.Input.mousePosition))
                 {
                     this.audio.Play();
