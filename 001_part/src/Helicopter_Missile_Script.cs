@@ -25,44 +25,36 @@ public class Helicopter_Missile_Script : UnityEngine.MonoBehaviour
 		// inset keeps its scene values.
 		if (UnityEngine.Screen.width > 2000)
 		{
-			int left = 580;
 			// pixelInset is a Rect struct, so it must be copied, changed and written back for the
 			// change to take effect.
 			UnityEngine.Rect leftInset = this.guiTexture.pixelInset;
-			leftInset.x = left;
+			leftInset.x = 580;
 			this.guiTexture.pixelInset = leftInset;
-			int top = -150;
 			UnityEngine.Rect topInset = this.guiTexture.pixelInset;
-			topInset.y = top;
+			topInset.y = -150;
 			this.guiTexture.pixelInset = topInset;
-			int width = 256;
 			UnityEngine.Rect widthInset = this.guiTexture.pixelInset;
-			widthInset.width = width;
+			widthInset.width = 256;
 			this.guiTexture.pixelInset = widthInset;
-			int height = 256;
 			UnityEngine.Rect heightInset = this.guiTexture.pixelInset;
-			heightInset.height = height;
+			heightInset.height = 256;
 			this.guiTexture.pixelInset = heightInset;
 		}
 		else
 		{
 			if (UnityEngine.Screen.width < 2000)
 			{
-				int left = 290;
 				UnityEngine.Rect leftInset = this.guiTexture.pixelInset;
-				leftInset.x = left;
+				leftInset.x = 290;
 				this.guiTexture.pixelInset = leftInset;
-				int top = -75;
 				UnityEngine.Rect topInset = this.guiTexture.pixelInset;
-				topInset.y = top;
+				topInset.y = -75;
 				this.guiTexture.pixelInset = topInset;
-				int width = 128;
 				UnityEngine.Rect widthInset = this.guiTexture.pixelInset;
-				widthInset.width = width;
+				widthInset.width = 128;
 				this.guiTexture.pixelInset = widthInset;
-				int height = 128;
 				UnityEngine.Rect heightInset = this.guiTexture.pixelInset;
-				heightInset.height = height;
+				heightInset.height = 128;
 				this.guiTexture.pixelInset = heightInset;
 			}
 		}

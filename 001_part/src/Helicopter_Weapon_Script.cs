@@ -1403,8 +1403,8 @@ public class Helicopter_Weapon_Script : MonoBehaviour {
 
 
     /// <summary>
-    /// Hit counting outside FLIR, 0.3 s after the shot. The list differs from the FLIR one. A name
-    /// missing here, such as Auto_sedan_2, is not counted in this view, and some thresholds differ.
+    /// Hit counting outside FLIR, 0.3 s after the shot. It checks the same names as the FLIR list,
+    /// but some thresholds differ.
     /// </summary>
     IEnumerator DelayRaycastOutFlir(){
 

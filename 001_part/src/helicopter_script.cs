@@ -413,10 +413,9 @@ public class helicopter_script : MonoBehaviour {
 	}
 	
 	public void Calibrate() {
-		Vector3 a = Input.acceleration;
 		// Maps the current reading onto restPosition, so the way the device is held now reads as
 		// level.
-		calibrationRotation = Quaternion.FromToRotation(a, restPosition);
+		calibrationRotation = Quaternion.FromToRotation(Input.acceleration, restPosition);
 	}
 
 	public IEnumerator Delay()
