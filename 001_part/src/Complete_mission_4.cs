@@ -26,13 +26,12 @@ public class Complete_mission_4 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
         // All five targets must be down.
-        if (Destruction_US_truck_2.getHit == @bool && Destruction_uaz_3.getHit == @bool && Destruction_uaz_2.getHit == @bool && Destruction_terrorist_1.getHit == @bool && Destruction_terrorist_2.getHit == @bool)
+        if (Destruction_US_truck_2.getHit == true && Destruction_uaz_3.getHit == true && Destruction_uaz_2.getHit == true && Destruction_terrorist_1.getHit == true && Destruction_terrorist_2.getHit == true)
         {
             splneno = true;
             // complete is latched: once set, leaving the refuel zone does not clear it.
-            if (Refuel_Script.inRefuelCollider == @bool)
+            if (Refuel_Script.inRefuelCollider == true)
                 complete = true;
         }
         else

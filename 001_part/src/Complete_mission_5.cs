@@ -30,8 +30,7 @@ public class Complete_mission_5 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
-        if (Destruction_terrorist_1.getHit == @bool && Destruction_terrorist_2.getHit == @bool && Destruction_terrorist_3.getHit == @bool && Destruction_terrorist_4.getHit == @bool)
+        if (Destruction_terrorist_1.getHit == true && Destruction_terrorist_2.getHit == true && Destruction_terrorist_3.getHit == true && Destruction_terrorist_4.getHit == true)
         {
             terrorists_dead = true;
             // Hitting any civilian after the terrorists are dead clears splneno, but a complete
@@ -39,7 +38,7 @@ public class Complete_mission_5 : MonoBehaviour
             if (!Destruction_civil_1.getHit && !Destruction_civil_2.getHit && !Destruction_civil_3.getHit)
             {
                 splneno = true;
-                if (Refuel_Script.inRefuelCollider == @bool)
+                if (Refuel_Script.inRefuelCollider == true)
                     complete = true;
             }
             else

@@ -27,13 +27,12 @@ public class Complete_mission_6 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
-        if (Destruction_abramsM1_1.getHit == @bool && Destruction_abramsM1_2.getHit == @bool && Destruction_abramsM1_3.getHit == @bool && Destruction_toyota_2.getHit == @bool)
+        if (Destruction_abramsM1_1.getHit == true && Destruction_abramsM1_2.getHit == true && Destruction_abramsM1_3.getHit == true && Destruction_toyota_2.getHit == true)
         {
             terrorists_dead = true;
             splneno = true;
             // complete latches true and is never cleared in Update.
-            if (Refuel_Script.inRefuelCollider == @bool)
+            if (Refuel_Script.inRefuelCollider == true)
                 complete = true;
         }
         else

@@ -29,16 +29,15 @@ public class Complete_mission_7 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
         // Every flag tested here is reset in Awake, so an earlier scene cannot carry over a true
         // value.
-        if (Destruction_komin.getHit == @bool && Destruction_silo.getHit == @bool && Destruction_factory.getHit == @bool && Destruction_uaz_3.getHit == @bool && Destruction_uaz_2.getHit == @bool && Destruction_US_truck_2.getHit == @bool)
+        if (Destruction_komin.getHit == true && Destruction_silo.getHit == true && Destruction_factory.getHit == true && Destruction_uaz_3.getHit == true && Destruction_uaz_2.getHit == true && Destruction_US_truck_2.getHit == true)
         {
             terrorists_dead = true;
             splneno = true;
             // Reaching refuel before the targets are down does nothing. Only this order sets
             // complete, and it then stays set.
-            if (Refuel_Script.inRefuelCollider == @bool)
+            if (Refuel_Script.inRefuelCollider == true)
                 complete = true;
         }
         else

@@ -24,12 +24,11 @@ public class Complete_mission_8 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
         // terrorists_dead is never set true in this class; it is only reset.
-        if (Destruction_most.getHit == @bool)
+        if (Destruction_most.getHit == true)
         {
             splneno = true;
-            if (Refuel_Script.inRefuelCollider == @bool)
+            if (Refuel_Script.inRefuelCollider == true)
                 complete = true;
         }
         else

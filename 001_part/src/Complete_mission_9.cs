@@ -26,12 +26,11 @@ public class Complete_mission_9 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
-        if (Destruction_boat_1.getHit == @bool && Destruction_boat_2.getHit == @bool && Destruction_boat_3.getHit == @bool)
+        if (Destruction_boat_1.getHit == true && Destruction_boat_2.getHit == true && Destruction_boat_3.getHit == true)
         {
             // splneno follows the boat flags each frame, while complete latches.
             splneno = true;
-            if (Refuel_Script.inRefuelCollider == @bool)
+            if (Refuel_Script.inRefuelCollider == true)
                 complete = true;
         }
         else

@@ -18,10 +18,9 @@ public class Destruction : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
         // While getHit stays true, this spawns an explosion every frame, because nothing here
         // clears the flag or destroys this object.
-        if (getHit == @bool)
+        if (getHit == true)
         {
             UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
             UnityEngine.Object.Destroy(GameObject.Find("Nakladak"));

@@ -39,8 +39,7 @@ public class Destruction_Auto_sedan_2 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
-        if (getHit == @bool)
+        if (getHit == true)
         {
             UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
             UnityEngine.Object.Instantiate(auto_sedan_vrak_Prefab, transform.position, transform.rotation);

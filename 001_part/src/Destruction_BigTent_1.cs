@@ -26,9 +26,8 @@ public class Destruction_BigTent_1 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
         // Unity's overloaded != makes a destroyed object compare equal to null.
-        if (gameObject != null && getHit == @bool)
+        if (gameObject != null && getHit == true)
         {
             // Unlocking first greys out the fire button until a new target is locked.
             target_helfires.locked = false;

@@ -25,8 +25,7 @@ public class Destruction_BigTent_2 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
-        if (gameObject != null && getHit == @bool)
+        if (gameObject != null && getHit == true)
         {
             // Clearing the lock sets the missile button back to its inactive texture.
             target_helfires.locked = false;

@@ -26,8 +26,7 @@ public class Destruction_BigTent_3 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
-        if (gameObject != null && getHit == @bool)
+        if (gameObject != null && getHit == true)
         {
             // Any current lock is cleared, even one on another target.
             target_helfires.locked = false;

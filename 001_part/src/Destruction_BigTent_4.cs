@@ -26,8 +26,7 @@ public class Destruction_BigTent_4 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool @bool = true;
-        if (gameObject != null && getHit == @bool)
+        if (gameObject != null && getHit == true)
         {
             // Lock release comes before destruction, so the button resets in the same frame.
             target_helfires.locked = false;

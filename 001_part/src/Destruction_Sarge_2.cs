@@ -36,11 +36,10 @@ public class Destruction_Sarge_2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool hit = Destruction_Sarge_2.getHit;
 		if (Level.in_missionNr == 9)
 		{
 			this.position = new Vector3(4907.842f, 66.14632f, -42.65004f);
-			if (hit)
+			if (Destruction_Sarge_2.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.position, base.transform.rotation);
@@ -50,7 +49,7 @@ public class Destruction_Sarge_2 : MonoBehaviour
 		else if (Level.in_missionNr == 11)
 		{
 			this.position = new Vector3(1148.193f, -143.3299f, -1945.449f);
-			if (hit)
+			if (Destruction_Sarge_2.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.position, base.transform.rotation);
@@ -69,7 +68,7 @@ public class Destruction_Sarge_2 : MonoBehaviour
 		{
 			// Any mission other than 9 and 11 falls through to this position.
 			this.position = new Vector3(5711.279f, -143.7854f, 3758.36f);
-			if (hit)
+			if (Destruction_Sarge_2.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.position, base.transform.rotation);

@@ -34,10 +34,9 @@ public class Destruction_Sarge_3 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool hit = Destruction_Sarge_3.getHit;
 		if (Level.in_missionNr == 11)
 		{
-			if (hit)
+			if (Destruction_Sarge_3.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, base.transform.position, base.transform.rotation);
@@ -47,11 +46,11 @@ public class Destruction_Sarge_3 : MonoBehaviour
 		else
 		{
 			// Used for every mission except 11.
-			Vector3 vector = new Vector3(5755.79f, -119.485f, 3729.487f);
-			if (hit)
+			Vector3 position = new Vector3(5755.79f, -119.485f, 3729.487f);
+			if (Destruction_Sarge_3.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
-				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, vector, base.transform.rotation);
+				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, position, base.transform.rotation);
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}

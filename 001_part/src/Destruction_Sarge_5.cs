@@ -33,11 +33,10 @@ public class Destruction_Sarge_5 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool hit = Destruction_Sarge_5.getHit;
 		// Missions 11 and 12 run identical branches; any change must go into both.
 		if (Level.in_missionNr == 11)
 		{
-			if (hit)
+			if (Destruction_Sarge_5.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, base.transform.position, base.transform.rotation);
@@ -46,7 +45,7 @@ public class Destruction_Sarge_5 : MonoBehaviour
 		}
 		else if (Level.in_missionNr == 12)
 		{
-			if (hit)
+			if (Destruction_Sarge_5.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, base.transform.position, base.transform.rotation);
@@ -57,11 +56,11 @@ public class Destruction_Sarge_5 : MonoBehaviour
 		{
 			// Same fixed point as Destruction_Sarge_4, so the two bodies can overlap outside
 			// missions 11 and 12.
-			Vector3 vector = new Vector3(5804.76f, -119.32f, 3755.494f);
-			if (hit)
+			Vector3 position = new Vector3(5804.76f, -119.32f, 3755.494f);
+			if (Destruction_Sarge_5.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
-				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, vector, base.transform.rotation);
+				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, position, base.transform.rotation);
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}

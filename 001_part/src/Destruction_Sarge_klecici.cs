@@ -35,11 +35,10 @@ public class Destruction_Sarge_klecici : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool hit = Destruction_Sarge_klecici.getHit;
 		if (Level.in_missionNr == 5)
 		{
 			this.position = new Vector3(5709.191f, -143.7854f, 3761.776f);
-			if (hit)
+			if (Destruction_Sarge_klecici.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.position, base.transform.rotation);
@@ -51,7 +50,7 @@ public class Destruction_Sarge_klecici : MonoBehaviour
 		if (Level.in_missionNr == 8)
 		{
 			this.position = new Vector3(2345.583f, -146.3f, 998.0785f);
-			if (hit)
+			if (Destruction_Sarge_klecici.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.position, base.transform.rotation);

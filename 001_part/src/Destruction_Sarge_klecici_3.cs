@@ -35,12 +35,11 @@ public class Destruction_Sarge_klecici_3 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool hit = Destruction_Sarge_klecici_3.getHit;
 		if (Level.in_missionNr == 8)
 		{
 			// Body spawn point for mission 8; the explosion stays at the target itself.
 			this.position = new Vector3(2330.066f, -146.3f, 964.3389f);
-			if (hit)
+			if (Destruction_Sarge_klecici_3.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.position, base.transform.rotation);

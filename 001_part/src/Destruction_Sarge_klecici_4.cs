@@ -35,12 +35,11 @@ public class Destruction_Sarge_klecici_4 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool hit = Destruction_Sarge_klecici_4.getHit;
 		if (Level.in_missionNr == 8)
 		{
 			// Body spawn point for mission 8; the explosion stays at the target itself.
 			this.position = new Vector3(2319.013f, -138.4f, 952.8246f);
-			if (hit)
+			if (Destruction_Sarge_klecici_4.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Instantiate(this.Sarge_dead_Prefab, this.position, base.transform.rotation);

@@ -30,12 +30,11 @@ public class Destruction_Stozar : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool hit = Destruction_Stozar.getHit;
-		Vector3 vector = new Vector3(3872.855f, -132.8877f, -1212.42f);
+		Vector3 position = new Vector3(3872.855f, -132.8877f, -1212.42f);
 		// A hit after the mission is complete is ignored, so the object survives.
-		if (hit && !Mission_complete.missionComplete)
+		if (Destruction_Stozar.getHit && !Mission_complete.missionComplete)
 		{
-			UnityEngine.Object.Instantiate(this.explosion_Prefab, vector, base.transform.rotation);
+			UnityEngine.Object.Instantiate(this.explosion_Prefab, position, base.transform.rotation);
 			UnityEngine.Object.Destroy(base.gameObject);
 			// Leaves FLIR view once this target is gone.
 			Flir_script.inFlir = false;

@@ -33,12 +33,11 @@ public class Destruction_Terrorista : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool hit = Destruction_Terrorista.getHit;
 		if (Level.in_missionNr == 25)
 		{
 			// Position is stored, but only the target's own transform is used for the explosion.
 			this.position = new Vector3(-6088.892f, 37.38233f, 2607.508f);
-			if (hit)
+			if (Destruction_Terrorista.getHit)
 			{
 				UnityEngine.Object.Instantiate(this.explosion_Prefab, base.transform.position, base.transform.rotation);
 				UnityEngine.Object.Destroy(base.gameObject);

@@ -62,9 +62,9 @@ public class Destruction_ar_house : MonoBehaviour
             UnityEngine.Object.Instantiate(this.tank_vrak_Prefab, this.transform.position, this.transform.rotation);
             // Looks up the light wreckage by its clone name. If there is none, Find returns null
             // and nothing is removed.
-            UnityEngine.GameObject lehky_vrak = UnityEngine.GameObject.Find("most_vrak_low_prefab(Clone)");
+            UnityEngine.GameObject lehky_vrak_clone = UnityEngine.GameObject.Find("most_vrak_low_prefab(Clone)");
             target_helfires.tempLocked = true;
-            UnityEngine.Object.Destroy(lehky_vrak);
+            UnityEngine.Object.Destroy(lehky_vrak_clone);
             this.zniceno = true;
         }
     }
