@@ -9,14 +9,10 @@ public class GUI_rateCancel : MonoBehaviour {
     /// written back.
     /// </summary>
     public virtual void Start() {
-        var x = 0.0f;
-        var y = 0.0f;
-        var width = 0.0f;
-        var height = 0.0f;
-        x = guiTexture.pixelInset.x;
-        y = guiTexture.pixelInset.y;
-        width = guiTexture.pixelInset.width;
-        height = guiTexture.pixelInset.height;
+        var x = guiTexture.pixelInset.x;
+        var y = guiTexture.pixelInset.y;
+        var width = guiTexture.pixelInset.width;
+        var height = guiTexture.pixelInset.height;
         if(Screen.width > 2000) {
             var scaledX = x * 2;
             var r = guiTexture.pixelInset;
@@ -45,8 +41,7 @@ public class GUI_rateCancel : MonoBehaviour {
     }
     // Update is called once per frame
     public virtual void Update() {
-        var rate = true;
-        if(RateTheApp.rateClicked == rate) {
+        if(RateTheApp.rateClicked == true) {
             guiTexture.enabled = true;
             // A click on the button plays its sound and clears rateClicked, and the next Update
             // then hides the button.

@@ -16,10 +16,9 @@ public class GUI_return : MonoBehaviour {
         GUI_return.wrongPositionTooLong = false;
     }
     public virtual void Update() {
-        var wait = true;
         // Once game over is set, the warning is no longer switched on, but it stays visible if it
         // was already showing.
-        if(GUI_return.wrongPosition == wait) {
+        if(GUI_return.wrongPosition == true) {
             if(!GUI_GameOver.gameOver) {
                 guiTexture.enabled = true;
                 guiTexture.texture = guiReturn;
@@ -33,12 +32,11 @@ public class GUI_return : MonoBehaviour {
     /// too-long flag is cleared.
     /// </summary>
     public virtual System.Collections.IEnumerator Delay() {
-        var flying = true;
         yield return new WaitForSeconds(25);
         guiTexture.enabled = false;
-        if(GUI_return.wrongPosition == flying) {
+        if(GUI_return.wrongPosition == true) {
             GUI_return.wrongPositionTooLong = true;
-            if(GUI_rotor.arcadeLevel == flying) {
+            if(GUI_rotor.arcadeLevel == true) {
                 // Destroy takes effect at the end of the frame, so the statements after it in this
                 // coroutine still run.
                 Destroy(gameObject);
@@ -48,7 +46,7 @@ public class GUI_return : MonoBehaviour {
                     arcade_helicopter_script.rotor_Velocity = 0.3f;
                 }
             }
-            if(GUI_rotor.simLevel == flying) {
+            if(GUI_rotor.simLevel == true) {
                 Destroy(gameObject);
                 helicopter_script.crashedHelicopter = true;
                 if(helicopter_script.rotor_Velocity != 0) {

@@ -34,15 +34,14 @@ public class GUI_rotor : MonoBehaviour {
     /// touch on it adds 0.05 to the rotor velocity.
     /// </summary>
     public virtual void Update() {
-        var sim = true;
         if(Pause_script.pauseValue == false) {
             guiTexture.texture = upArrow;
-            if(simLevel == sim) {
+            if(simLevel == true) {
                 // This button is never re-enabled here, so once hidden in a sim level it stays
                 // hidden.
                 guiTexture.enabled = false;
             }
-            if(arcadeLevel == sim) {
+            if(arcadeLevel == true) {
                 {
                     var touches = Input.touches;
                     var touchIndex = 0;
@@ -51,7 +50,7 @@ public class GUI_rotor : MonoBehaviour {
                         var touch = touches[touchIndex];
                         // Only touches in the Began phase count, so holding a finger down gives
                         // one step. Steps are blocked while Fuel.emptyFuel is true.
-                        if(touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && Fuel.emptyFuel != sim) {
+                        if(touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && Fuel.emptyFuel != true) {
                             audio.Play();
                             // Both branches add 0.05, so the velocity has no upper limit here.
                             if(arcade_helicopter_script.rotor_Velocity <= 0.5f) {

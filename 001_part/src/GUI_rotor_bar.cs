@@ -27,9 +27,8 @@ public class GUI_rotor_bar : MonoBehaviour {
         guiTexture.enabled = true;
     }
     public virtual void Update() {
-        var activated = true;
         // The gauge is hidden while the FLIR view is active.
-        if(Flir_script.inFlir == activated) {
+        if(Flir_script.inFlir == true) {
             guiTexture.enabled = false;
         } else {
             guiTexture.enabled = true;

@@ -14,14 +14,13 @@ public class GUI_rotor_negative : MonoBehaviour {
     /// sim levels.
     /// </summary>
     public virtual void Update() {
-        var active = true;
         if(Pause_script.pauseValue == false) {
             guiTexture.enabled = true;
             guiTexture.texture = downArrow;
-            if(GUI_rotor.simLevel == active) {
+            if(GUI_rotor.simLevel == true) {
                 guiTexture.enabled = false;
             }
-            if(GUI_rotor.arcadeLevel == active) {
+            if(GUI_rotor.arcadeLevel == true) {
                 {
                     var touches = Input.touches;
                     var touchIndex = 0;

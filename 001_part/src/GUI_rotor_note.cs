@@ -16,10 +16,9 @@ public class GUI_rotor_note : MonoBehaviour {
     /// while unpaused. guiRotor_clicked blocks it from being shown again.
     /// </summary>
     public virtual void Update() {
-        var wait = true;
-        if(Tutorial.tutorialOn == wait) {
+        if(Tutorial.tutorialOn == true) {
             if(Level.in_missionNr == 1) {
-                if(GUI_calibrate_note.calibrateNoteCancel == wait) {
+                if(GUI_calibrate_note.calibrateNoteCancel == true) {
                     if(Pause_script.pauseValue == false) {
                         if(GUI_rotor_note.guiRotor_clicked == false) {
                             guiTexture.enabled = true;

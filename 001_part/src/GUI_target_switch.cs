@@ -11,38 +11,30 @@ public class GUI_target_switch : MonoBehaviour {
     /// </summary>
     public virtual void Start() {
         if(Screen.width > 2000) {
-            var x = 880;
             var r = guiTexture.pixelInset;
-            r.x = x;
+            r.x = 880;
             guiTexture.pixelInset = r;
-            var y = 200;
             var r1 = guiTexture.pixelInset;
-            r1.y = y;
+            r1.y = 200;
             guiTexture.pixelInset = r1;
-            var width = 120;
             var r2 = guiTexture.pixelInset;
-            r2.width = width;
+            r2.width = 120;
             guiTexture.pixelInset = r2;
-            var height = 120;
             var r3 = guiTexture.pixelInset;
-            r3.height = height;
+            r3.height = 120;
             guiTexture.pixelInset = r3;
         } else if(Screen.width < 2000) {
-            var x1 = 440;
             var r4 = guiTexture.pixelInset;
-            r4.x = x1;
+            r4.x = 440;
             guiTexture.pixelInset = r4;
-            var y1 = 100;
             var r5 = guiTexture.pixelInset;
-            r5.y = y1;
+            r5.y = 100;
             guiTexture.pixelInset = r5;
-            var width1 = 60;
             var r6 = guiTexture.pixelInset;
-            r6.width = width1;
+            r6.width = 60;
             guiTexture.pixelInset = r6;
-            var height1 = 60;
             var r7 = guiTexture.pixelInset;
-            r7.height = height1;
+            r7.height = 60;
             guiTexture.pixelInset = r7;
         }
     }
@@ -54,8 +46,7 @@ public class GUI_target_switch : MonoBehaviour {
     /// unlock button once one is.
     /// </summary>
     public virtual void Update() {
-        var activated = true;
-        if(Flir_script.inFlir == activated) {
+        if(Flir_script.inFlir == true) {
             guiTexture.enabled = true;
             if(target_helfires.locked == false) {
                 guiTexture.texture = target_switch_btn;

@@ -21,11 +21,10 @@ public class Hover_note : MonoBehaviour {
 	
 	
 	public virtual void Update (){
-	var on = true;
 	// Shows the hint only while airborne (more than 1 unit above ground) with the tutorial on and
 	// hover not engaged.
 	if(Dashboard_Gauges_Script.groundHit.distance > 1){
-	if(Tutorial.tutorialOn == on){
+	if(Tutorial.tutorialOn == true){
 		if(Hover.hoverIsOn == false) {
 	      		// hoverNote latches after the first display, so the texture is assigned only once
 	      		// per scene.

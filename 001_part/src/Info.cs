@@ -18,12 +18,11 @@ public class Info : MonoBehaviour {
 	
 	
 	public virtual void Update (){
-	var on = true;
 	// Taps are ignored while the rate-the-app prompt is in use.
 	if(RateTheApp.rateClicked != true){
 	// Low-res builds use the "LO_" scene names. Each branch toggles between the info scene and its
 	// main menu.
-	if(Resolution_script.lowRes == on){
+	if(Resolution_script.lowRes == true){
 			if(Application.loadedLevelName == "LO_Info"){
 			if (Input.GetMouseButtonDown(0)){
                		if(guiTexture.HitTest(Input.mousePosition)){

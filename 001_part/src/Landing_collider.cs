@@ -17,18 +17,17 @@ public class Landing_collider : MonoBehaviour {
 	/// Only a collider named "Collider3" counts as the train.
 	/// </summary>
 	public virtual void OnTriggerStay ( Collider other  ){
-	var on = true;
 	if(other.gameObject.name == "Collider3"){
 	onTrain = true;
 	 // A rotor below 0.05 counts as landed. Each flight mode reads its own helicopter script.
-	 if(GUI_rotor.simLevel == on){
+	 if(GUI_rotor.simLevel == true){
 		if(helicopter_script.rotor_Velocity >= 0.05){ 
 	 	landedOnTrain = false;
 		} else {
  		landedOnTrain = true;
 		}
 	}
-	 if(GUI_rotor.arcadeLevel == on){
+	 if(GUI_rotor.arcadeLevel == true){
 		if(arcade_helicopter_script.rotor_Velocity >= 0.05){ 
 	 	landedOnTrain = false;
 		} else {

@@ -7,9 +7,8 @@ public class Letiste_move : MonoBehaviour {
     
 	public virtual void Start (){
 	// Copies this object's height onto the default-position transform once, keeping its x and z.
-	float value = transform.position.y;
 Vector3 temp = defaultPositionY.position;
-temp.y = value;
+temp.y = transform.position.y;
 defaultPositionY.position = temp;
 	}
 	
@@ -21,26 +20,23 @@ defaultPositionY.position = temp;
 	if(Dashboard_Gauges_Script.groundHit.distance > 200){	  
 	//Run on 200m distance
 		{
-	float value = 10;
 Vector3 temp = transform.position;
-temp.y = value;
+temp.y = 10;
 transform.position = temp;
 	}
 	} else {
 		if(Dashboard_Gauges_Script.groundHit.distance < 5){
 		//Run on 5m distance
 		{
-	float value = 0.1f;
 Vector3 temp = transform.position;
-temp.y = value;
+temp.y = 0.1f;
 transform.position = temp;
 	}
 		} else {
 		//Run on 5m ~ 200m distance
 		{
-	float value = 5;
 Vector3 temp = transform.position;
-temp.y = value;
+temp.y = 5;
 transform.position = temp;
 	}
 		}

@@ -11,21 +11,17 @@ public class Loading_img : MonoBehaviour {
 	backPressed = false;
 	// Centres the texture and stretches it to fill the screen. For example, at 1024x768 the inset
 	// becomes (-512, -384, 1024, 768).
-	var value1 = -Screen.width/2;
 Rect temp = guiTexture.pixelInset;
-temp.x = value1;
+temp.x = -Screen.width/2;
 guiTexture.pixelInset = temp;
-	var value2 = -Screen.height/2;
 Rect temp1 = guiTexture.pixelInset;
-temp1.y = value2;
+temp1.y = -Screen.height/2;
 guiTexture.pixelInset = temp1;
-	var value3 = Screen.width;
 Rect temp2 = guiTexture.pixelInset;
-temp2.width = value3;
+temp2.width = Screen.width;
 guiTexture.pixelInset = temp2;
-	var value4 = Screen.height;
 Rect temp3 = guiTexture.pixelInset;
-temp3.height = value4;
+temp3.height = Screen.height;
 guiTexture.pixelInset = temp3;
 	
 	}

@@ -33,13 +33,12 @@ public class Map_Icon : MonoBehaviour {
 	public virtual void Update (){
 	// The icon is shown and clickable only in the third-person view.
 	if (Flir_script.inThird == true) {
-	var on = true;
 	guiTexture.enabled=true;
 	if (Input.GetMouseButtonDown(0)){
                if(guiTexture.HitTest(Input.mousePosition)){
                	    // Each tap on the icon flips the map on or off and marks the map hint as
                	    // shown.
-               	    GUI_map_note.showGUI = on;
+               	    GUI_map_note.showGUI = true;
                     if(Map_script.showMap == false){
                     Map_script.showMap = true;
 			} else {

@@ -9,9 +9,8 @@ public class Map_camera_follow : MonoBehaviour {
     /// The map camera rolls about z to match the target's heading once at start.
     /// </summary>
     public virtual void Start (){
-		float value = Target.eulerAngles.y;
 Vector3 temp = transform.eulerAngles;
-temp.z = value;
+temp.z = Target.eulerAngles.y;
 transform.eulerAngles = temp;
 }	
 	
@@ -20,9 +19,8 @@ transform.eulerAngles = temp;
 	// frame.
 	transform.position = new Vector3( Target.position.x, transform.position.y, Target.position.z );
 	 
-		float value = Target.eulerAngles.y;
 Vector3 temp = transform.eulerAngles;
-temp.y = value;
+temp.y = Target.eulerAngles.y;
 transform.eulerAngles = temp;
 	}
 	public virtual void Main (){}

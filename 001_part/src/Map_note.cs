@@ -21,13 +21,12 @@ public class Map_note : MonoBehaviour {
 	
 	public virtual void Update (){
 	
-	var on = true;
 	// After the waypoint hint is gone, the map hint appears 3 seconds later. Once shown, it hides
 	// after 7 more seconds.
-	if(Tutorial.tutorialOn == on){
-	if(waypoint_note.waypoint_note_gone == on){
+	if(Tutorial.tutorialOn == true){
+	if(waypoint_note.waypoint_note_gone == true){
 		StartCoroutine(Delay());
-		if(map_note_show == on){
+		if(map_note_show == true){
 		StartCoroutine(mapNoteTurnOff());
 		}
 	}

@@ -92,8 +92,7 @@ public class Map_overlay : MonoBehaviour {
 	
 	
 	public virtual void Update (){
-	var on = true;
-	if (Flir_script.inThird == on) {
+	if (Flir_script.inThird == true) {
 		if(Map_script.showMap == false){
 	   		guiTexture.enabled=false;
 		} else {

@@ -18,8 +18,7 @@ public class Map_script : MonoBehaviour {
 	/// The map camera runs only while the map is wanted, the game is not paused and FLIR is off.
 	/// </summary>
 	public virtual void Update (){
-	  var on = true;
-	  if(showMap == on){
+	  if(showMap == true){
 	      	 if(Pause_script.pauseValue == false){
 	 	     if(Flir_script.inFlir == false){
 	      		camera_map.active = true;

@@ -49,18 +49,18 @@ public class hud_ladder : MonoBehaviour {
 
 		stupne.x = transform.eulerAngles.x;
 
-		float minimalniUhel = 40.0f;
-		float maximalniuhel = -50.0f;
+		float maximalniUhel = 40.0f;
+		float minimalniUhel = -50.0f;
 
 		// Same wrap as ClampAngle. A pitch of 330 becomes -30, is kept within -50..40, and is
 		// stored as 330 again, so stored values lie in 0..40 or 310..360.
 		if (stupne.x < 90 || stupne.x > 270){   
 			if (stupne.x > 180) stupne.x -= 360;  
-			if (minimalniUhel > 180) minimalniUhel -= 360;  
-			if (maximalniuhel > 180) maximalniuhel -= 360;
+			if (maximalniUhel > 180) maximalniUhel -= 360;  
+			if (minimalniUhel > 180) minimalniUhel -= 360;
 		}
 
-		stupne.x = Mathf.Clamp (stupne.x, maximalniuhel, minimalniUhel);
+		stupne.x = Mathf.Clamp (stupne.x, minimalniUhel, maximalniUhel);
      
 		if (stupne.x < 0) stupne.x += 360;
 
