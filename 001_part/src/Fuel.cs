@@ -217,5 +217,4 @@ public class Fuel : MonoBehaviour {
 		return timeString; 
 		
 	}
-	public virtual void Main (){}
 }

@@ -104,5 +104,4 @@ public class GUI_FreeFlight_background : MonoBehaviour {
 		}
 		
 	}
-	public virtual void Main (){}
 }

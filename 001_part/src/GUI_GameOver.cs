@@ -20,6 +20,4 @@ public class GUI_GameOver : MonoBehaviour {
 		}
 		guiTexture.enabled = false;
 	}
-	
-	public virtual void Main (){}
 }

@@ -74,6 +74,4 @@ public class GUI_Hud : MonoBehaviour {
 
 		
 	}
-	
-	public virtual void Main (){}
 }

@@ -43,5 +43,4 @@ public class GUI_Mission_background : MonoBehaviour {
 		}
 		
 	}
-	public virtual void Main (){}
 }

@@ -108,5 +108,4 @@ public class GUI_OtherSims_background : MonoBehaviour {
 		}
 		
 	}
-	public virtual void Main (){}
 }

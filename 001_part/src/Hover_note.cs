@@ -43,5 +43,4 @@ public class Hover_note : MonoBehaviour {
 			guiTexture.enabled=false;
 	}
 	}
-	public virtual void Main (){}
 }

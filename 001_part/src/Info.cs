@@ -65,5 +65,4 @@ public class Info : MonoBehaviour {
 	}
 	}
 	}
-	public virtual void Main (){}
 }

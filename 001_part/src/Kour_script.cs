@@ -25,5 +25,4 @@ public class Kour_script : MonoBehaviour {
 	   kour.emit = false ;
 	yield return null;
 	}
-	public virtual void Main (){}
 }

@@ -23,5 +23,4 @@ public class Kour_vrtule : MonoBehaviour {
 	   kour.emit = false ;
 	}
 	}
-	public virtual void Main (){}
 }

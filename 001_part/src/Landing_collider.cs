@@ -49,5 +49,4 @@ public class Landing_collider : MonoBehaviour {
 	GUI_turnoff_engine.landed = false;
 	}
 	}
-	public virtual void Main (){}
 }

@@ -21,5 +21,4 @@ public class Landing_hard : MonoBehaviour {
 		sound_Land_Hard.Play();
 	}
 	}
-	public virtual void Main (){}
 }

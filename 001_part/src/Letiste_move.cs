@@ -42,5 +42,4 @@ transform.position = temp;
 		}
 	}
 	}
-	public virtual void Main (){}
 }

@@ -94,5 +94,4 @@ public class Level : MonoBehaviour {
 			noWeapons = false;
 		}
 	}
-	public virtual void Main (){}
 }

@@ -13,5 +13,4 @@ public class Light_Pulse_Script : MonoBehaviour {
 		light.intensity = Mathf.Sin(Time.time * 2) - 0.5f;
 
 	}
-	public virtual void Main (){}
 }

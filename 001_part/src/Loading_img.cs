@@ -37,7 +37,4 @@ guiTexture.pixelInset = temp3;
 			}
 			}
 	}
-	
-	public virtual void  Main (){
-	}
 }

@@ -51,5 +51,4 @@ public class Map_Icon : MonoBehaviour {
 	}
 	
 	}
-	public virtual void Main (){}
 }

@@ -23,5 +23,4 @@ Vector3 temp = transform.eulerAngles;
 temp.y = Target.eulerAngles.y;
 transform.eulerAngles = temp;
 	}
-	public virtual void Main (){}
 }

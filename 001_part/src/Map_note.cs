@@ -54,5 +54,4 @@ public class Map_note : MonoBehaviour {
 		// map_note_gone tells other scripts the map hint has finished.
 		map_note_gone = true;
 		}
-	public virtual void Main (){}
 }

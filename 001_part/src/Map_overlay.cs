@@ -110,5 +110,4 @@ public class Map_overlay : MonoBehaviour {
 	   guiTexture.enabled=false;
 	}
 	}
-	public virtual void Main (){}
 }

@@ -14,5 +14,4 @@ public class Menu_animation : MonoBehaviour {
 	
 	animation.Play("walk");
 	}
-	public virtual void Main (){}
 }

@@ -8,10 +8,6 @@ public class map_zoom_in : MonoBehaviour {
 
 	public Camera minimap_Camera;
 	
-	public map_zoom_in () {
-		
-	}
-	
 	public void Start (){
 		
 		
@@ -61,6 +57,5 @@ public class map_zoom_in : MonoBehaviour {
 		} else
 			guiTexture.enabled = false;
 	}
-	
 	
 }

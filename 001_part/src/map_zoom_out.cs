@@ -8,10 +8,6 @@ public class map_zoom_out : MonoBehaviour {
 
 	public Camera minimap_Camera;
 	
-	public map_zoom_out () {
-		
-	}
-	
 	public void Start (){
 		
 		
@@ -60,6 +56,5 @@ public class map_zoom_out : MonoBehaviour {
 		} else
 			guiTexture.enabled = false;
 	}
-	
 	
 }
