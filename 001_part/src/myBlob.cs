@@ -37,90 +37,66 @@ public class myBlob : MonoBehaviour
 		// Each branch pins y to a hand-measured ground height; unlisted missions fall back to
 		// -27.73, the same as missions 1 to 3.
 		if (Level.in_missionNr==100)	{
-			float x; 
-			x= -141.9f;
 			Vector3 tmpos = blobT.position;
-			tmpos.y=x;
+			tmpos.y=-141.9f;
 			blobT.position = tmpos;			
 		}		
 		else if (Level.in_missionNr==24)	{
 			Vector3 tmpos = blobT.position;
-			float x;
 			// Mission 24 also shifts the shadow 1.11 units back along z, for example z 10 becomes
 			// 8.89.
-			x=blobT.position.z-1.11f;
-			tmpos.z= x;
+			tmpos.z= blobT.position.z-1.11f;
 			blobT.position = tmpos;
 			
-			float z;
-			z=-142.44f;
 			Vector3 tmpos2 = blobT.position;
-			tmpos2.y=z;
+			tmpos2.y=-142.44f;
 			blobT.position = tmpos2;	
 		}
 		else if (Level.in_missionNr==23)	{
-			float y;
-			y=-157.5f;
 			Vector3 tmpos = blobT.position;
-			tmpos.y= y;
+			tmpos.y= -157.5f;
 			blobT.position = tmpos;			
 		}
 		else if (Level.in_missionNr==25)	{
-			float x;
-			x=-142.5f;
 			Vector3 tmpos = blobT.position;
-			tmpos.y= x;
+			tmpos.y= -142.5f;
 			blobT.position = tmpos;			
 		}
 		else if (Level.in_missionNr==1 || Level.in_missionNr==2 || Level.in_missionNr==3) {
-			float x;
-			x=-27.73f;
 			Vector3 tmpos = blobT.position;
-			tmpos.y= x;
+			tmpos.y= -27.73f;
 			blobT.position = tmpos;
 		}
 		else if (Level.in_missionNr==4) {
-			float x;
-			x=-141.15f;
 			Vector3 tmpos = blobT.position;
-			tmpos.y= x;
+			tmpos.y= -141.15f;
 			blobT.position = tmpos;
 		}		
 		else if (Level.in_missionNr==5 || Level.in_missionNr==6) {
-			float x;
-			x=-141.98f;
 			Vector3 tmpos = blobT.position;
-			tmpos.y= x;
+			tmpos.y= -141.98f;
 			blobT.position = tmpos;
 		}		
 	 	else if (Level.in_missionNr==7 || Level.in_missionNr==8) {
-			float x;
-			x=-145.2f;
 			Vector3 tmpos = blobT.position;
-			tmpos.y= x;
+			tmpos.y= -145.2f;
 			blobT.position = tmpos;
 		}
 		else if (Level.in_missionNr==9) {
-			float x;
-			x=-52.1f;
 			Vector3 tmpos = blobT.position;
-			tmpos.y= x;
+			tmpos.y= -52.1f;
 			blobT.position = tmpos;
 			
 		}	
 		else if (Level.in_missionNr==10) {
-			float x;
-			x=-142.45f;
 			Vector3 tmpos = blobT.position;
-			tmpos.y= x;
+			tmpos.y= -142.45f;
 			blobT.position = tmpos;
 			
 		}		
 		else {
-			float x;
-			x=-27.73f;
 			Vector3 tmpos = blobT.position;
-			tmpos.y= x;
+			tmpos.y= -27.73f;
 			blobT.position = tmpos;
 		}
 
@@ -141,88 +117,60 @@ public class myBlob : MonoBehaviour
 		// These bands overwrite the x and z scale set above every frame, so the height-based scale
 		// never survives.
 		if (Dashboard_Gauges_Script.groundHit.distance > 5 && Dashboard_Gauges_Script.groundHit.distance < 7)	{
-			float x;
-			x= 0.99f;
-			Vector3 tmpos = blobT.localScale;
-			tmpos.x= x;
-			blobT.localScale = tmpos;
-			float z;
-			z= 0.99f;
-			Vector3 tmpos2 = blobT.localScale;
-			tmpos2.z= z;
-			blobT.localScale = tmpos2;
+			Vector3 scale = blobT.localScale;
+			scale.x= 0.99f;
+			blobT.localScale = scale;
+			Vector3 scale2 = blobT.localScale;
+			scale2.z= 0.99f;
+			blobT.localScale = scale2;
 		}		
 		else if (Dashboard_Gauges_Script.groundHit.distance > 7 && Dashboard_Gauges_Script.groundHit.distance < 8)	{
-			float x;
-			x= 0.98f;
-			Vector3 tmpos = blobT.localScale;
-			tmpos.x= x;
-			blobT.localScale = tmpos;
-			float z;
-			z= 0.98f;
-			Vector3 tmpos2 = blobT.localScale;
-			tmpos2.z= z;
-			blobT.localScale = tmpos2;
+			Vector3 scale = blobT.localScale;
+			scale.x= 0.98f;
+			blobT.localScale = scale;
+			Vector3 scale2 = blobT.localScale;
+			scale2.z= 0.98f;
+			blobT.localScale = scale2;
 		}		
 		else if (Dashboard_Gauges_Script.groundHit.distance > 8 && Dashboard_Gauges_Script.groundHit.distance < 9)	{
-			float x;
-			x= 0.96f;
-			Vector3 tmpos = blobT.localScale;
-			tmpos.x= x;
-			blobT.localScale = tmpos;
-			float z;
-			z= 0.96f;
-			Vector3 tmpos2 = blobT.localScale;
-			tmpos2.z= z;
-			blobT.localScale = tmpos2;
+			Vector3 scale = blobT.localScale;
+			scale.x= 0.96f;
+			blobT.localScale = scale;
+			Vector3 scale2 = blobT.localScale;
+			scale2.z= 0.96f;
+			blobT.localScale = scale2;
 		}		
 		else if (Dashboard_Gauges_Script.groundHit.distance > 9 && Dashboard_Gauges_Script.groundHit.distance < 10)	{
-			float x;
-			x= 0.94f;
-			Vector3 tmpos = blobT.localScale;
-			tmpos.x= x;
-			blobT.localScale = tmpos;
-			float z;
-			z= 0.94f;
-			Vector3 tmpos2 = blobT.localScale;
-			tmpos2.z= z;
-			blobT.localScale = tmpos2;
+			Vector3 scale = blobT.localScale;
+			scale.x= 0.94f;
+			blobT.localScale = scale;
+			Vector3 scale2 = blobT.localScale;
+			scale2.z= 0.94f;
+			blobT.localScale = scale2;
 		}
 		else if (Dashboard_Gauges_Script.groundHit.distance > 10 && Dashboard_Gauges_Script.groundHit.distance < 11)	{
-			float x;
-			x= 0.92f;
-			Vector3 tmpos = blobT.localScale;
-			tmpos.x= x;
-			blobT.localScale = tmpos;
-			float z;
-			z= 0.92f;
-			Vector3 tmpos2 = blobT.localScale;
-			tmpos2.z= z;
-			blobT.localScale = tmpos2;
+			Vector3 scale = blobT.localScale;
+			scale.x= 0.92f;
+			blobT.localScale = scale;
+			Vector3 scale2 = blobT.localScale;
+			scale2.z= 0.92f;
+			blobT.localScale = scale2;
 		}
 		else if (Dashboard_Gauges_Script.groundHit.distance > 11)	{
-			float x;
-			x= 0.9f;
-			Vector3 tmpos = blobT.localScale;
-			tmpos.x= x;
-			blobT.localScale = tmpos;
-			float z;
-			z= 0.9f;
-			Vector3 tmpos2 = blobT.localScale;
-			tmpos2.z= z;
-			blobT.localScale = tmpos2;
+			Vector3 scale = blobT.localScale;
+			scale.x= 0.9f;
+			blobT.localScale = scale;
+			Vector3 scale2 = blobT.localScale;
+			scale2.z= 0.9f;
+			blobT.localScale = scale2;
 		}
 		else {
-			float x;
-			x= 1;
-			Vector3 tmpos = blobT.localScale;
-			tmpos.x= x;
-			blobT.localScale = tmpos;
-			float z;
-			z= 1;
-			Vector3 tmpos2 = blobT.localScale;
-			tmpos2.z= z;
-			blobT.localScale = tmpos2;
+			Vector3 scale = blobT.localScale;
+			scale.x= 1;
+			blobT.localScale = scale;
+			Vector3 scale2 = blobT.localScale;
+			scale2.z= 1;
+			blobT.localScale = scale2;
 		}
 		
 	}
