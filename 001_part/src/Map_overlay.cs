@@ -12,74 +12,58 @@ public class Map_overlay : MonoBehaviour {
 	public virtual void Start (){
 		if(Screen.width > 2000 || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || iPhoneSettings.generation == iPhoneGeneration.iPad4Gen){
 			//for ipad retina
-			var value1 = -257*2;
 			Rect temp = guiTexture.pixelInset;
-			temp.x = value1;
+			temp.x = -257*2;
 			guiTexture.pixelInset = temp;
-			var value2 = -193*2;
 			Rect temp1 = guiTexture.pixelInset;
-			temp1.y = value2;
+			temp1.y = -193*2;
 			guiTexture.pixelInset = temp1;
-			var value3 = 512*2;
 			Rect temp2 = guiTexture.pixelInset;
-			temp2.width = value3;
+			temp2.width = 512*2;
 			guiTexture.pixelInset = temp2;
-			var value4 = 385*2;
 			Rect temp3 = guiTexture.pixelInset;
-			temp3.height = value4;
+			temp3.height = 385*2;
 			guiTexture.pixelInset = temp3;
 		} else if (Screen.width == 1024 || iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen){
 			// The x and y offsets are about half the width and height, so the overlay sits centred
 			// on the GUI texture's anchor.
-			var value1 = -257;
 			Rect temp = guiTexture.pixelInset;
-			temp.x = value1;
+			temp.x = -257;
 			guiTexture.pixelInset = temp;
-			var value2 = -193;
 			Rect temp1 = guiTexture.pixelInset;
-			temp1.y = value2;
+			temp1.y = -193;
 			guiTexture.pixelInset = temp1;
-			var value3 = 512;
 			Rect temp2 = guiTexture.pixelInset;
-			temp2.width = value3;
+			temp2.width = 512;
 			guiTexture.pixelInset = temp2;
-			var value4 = 385;
 			Rect temp3 = guiTexture.pixelInset;
-			temp3.height = value4;
+			temp3.height = 385;
 			guiTexture.pixelInset = temp3;
 		} else if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1136){
-				var value1 = -285;
 			Rect temp = guiTexture.pixelInset;
-			temp.x = value1;
+			temp.x = -285;
 			guiTexture.pixelInset = temp;
-			var value2 = -160;
 			Rect temp1 = guiTexture.pixelInset;
-			temp1.y = value2;
+			temp1.y = -160;
 			guiTexture.pixelInset = temp1;
-			var value3 = 570;
 			Rect temp2 = guiTexture.pixelInset;
-			temp2.width = value3;
+			temp2.width = 570;
 			guiTexture.pixelInset = temp2;
-			var value4 = 320;
 			Rect temp3 = guiTexture.pixelInset;
-			temp3.height = value4;
+			temp3.height = 320;
 			guiTexture.pixelInset = temp3;
 		} else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || Screen.width == 960){
-			var value1 = -240;
 			Rect temp = guiTexture.pixelInset;
-			temp.x = value1;
+			temp.x = -240;
 			guiTexture.pixelInset = temp;
-			var value2 = -160;
 			Rect temp1 = guiTexture.pixelInset;
-			temp1.y = value2;
+			temp1.y = -160;
 			guiTexture.pixelInset = temp1;
-			var value3 = 480;
 			Rect temp2 = guiTexture.pixelInset;
-			temp2.width = value3;
+			temp2.width = 480;
 			guiTexture.pixelInset = temp2;
-			var value4 = 320;
 			Rect temp3 = guiTexture.pixelInset;
-			temp3.height = value4;
+			temp3.height = 320;
 			guiTexture.pixelInset = temp3;
 		}
 	}

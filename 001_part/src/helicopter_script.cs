@@ -244,7 +244,6 @@ public class helicopter_script : MonoBehaviour {
 			tail_Rotor_Rotation += max_Tail_Rotor_Velocity * (rotor_Velocity*0.4f) * Time.deltaTime;	
 		}
 		
-		float formula = rigidbody.mass * Mathf.Abs(Physics.gravity.y) / max_Rotor_Force;
 		// This is the tail value that cancels main rotor yaw. At rotor_Velocity 1 it is 22241.107
 		// / 15000 ≈ 1.483.
 		float kompens = max_Rotor_Force * rotor_Velocity / max_tail_Rotor_Force;
